@@ -5,10 +5,7 @@ using SketchBookSan.UserForm;
 using SketchBookSan.Properties;
 using SketchBookSan.UserTool;
 using Microsoft.VisualBasic;
-using SketchBookSan.AxCtrl;
-using OpenCvSharp.Extensions;
 using OpenCvSharp;
-using OpenCvSharp.WpfExtensions;
 using System.Drawing.Imaging;
 using System.Data;
 using System.Threading;
@@ -17,86 +14,8 @@ namespace SketchBookSan
 {
     public partial class Form1 : Form
     {
-        #region private variable
-        /// <summary>
-        /// Shared session objects. Several handlers below return early when user.userLevelField is
-        /// Disable and reset userStamp.FoucusStep to -1.
-        /// </summary>
-        public UserTool.User user;
-        public UserTool.UserStamp userStamp;
 
-        public int ObjCount = 0;
-        /// <summary>
-        /// Size of the undo ring. Slots are reused in a circle, so the oldest snapshot is
-        /// overwritten once the ring wraps.
-        /// </summary>
-        const int UndoTabmeMax = 10;
-        /// <summary>
-        /// Slot in UndoTable holding the snapshot that matches the current table. It always stays
-        /// in 0..UndoTabmeMax-1.
-        /// </summary>
-        int UndoTablePoint = 0;
-        public bool Form_CMD_SelectOpenFlag;
-
-        /// <summary>
-        /// Offset applied to X/Y and Sx/Sy on the next arrow-key nudge. It is set fresh on every
-        /// key press.
-        /// </summary>
-        double KeyShiftX = 0;
-        double KeyShiftY = 0;
-
-        /// <summary>
-        /// Set on the first SizeChanged so the one-time start-up work runs only once.
-        /// </summary>
-        bool FirstBoot = false;
-        public DataGridView dataGridView1;
-        private string OldFile0;
-
-        private ToolStripMenuItem toolStripMenuItem_Undo;
-        private ToolStripMenuItem redoToolStripMenuItem;
-        private System.Windows.Forms.Timer timer2;
-        private ToolStripComboBox toolStripComboBox_StampFileNo;
-        private DataGridViewTextBoxColumn Cmd;
-        private DataGridViewTextBoxColumn Orign;
-        private DataGridViewTextBoxColumn Texts;
-        private DataGridViewTextBoxColumn FN;
-        private DataGridViewTextBoxColumn FH;
-        private DataGridViewTextBoxColumn FW;
-        private DataGridViewTextBoxColumn P;
-        private DataGridViewTextBoxColumn VP;
-        private DataGridViewTextBoxColumn A;
-        private DataGridViewTextBoxColumn X;
-        private DataGridViewTextBoxColumn Y;
-        private DataGridViewTextBoxColumn W;
-        private DataGridViewTextBoxColumn h;
-        private DataGridViewTextBoxColumn m;
-        private DataGridViewTextBoxColumn n;
-        private DataGridViewTextBoxColumn r;
-        private DataGridViewTextBoxColumn F;
-        private DataGridViewTextBoxColumn Speed;
-        private DataGridViewCheckBoxColumn Mirror;
-        private DataGridViewCheckBoxColumn Pause;
-        private DataGridViewCheckBoxColumn Reverse;
-        private DataGridViewCheckBoxColumn FP;
-        private DataGridViewTextBoxColumn Sx;
-        private DataGridViewTextBoxColumn Sy;
-        #endregion
-
-        #region Undo/Redo 変数
-        /// <summary>
-        /// Ring of DataTable snapshots. UndoEge marks the oldest usable slot and RedoEge the slot
-        /// past the newest one. Undo and redo never step onto either edge.
-        /// </summary>
-        private DataTable[] UndoTable;
-        private int UndoEge;
-        private int RedoEge;
-        #endregion
         #region dataGridView1
-        /// <summary>
-        /// Row header index from the last left mouse-down, or -1 when the click was not on a row
-        /// header.
-        /// </summary>
-        private int MouawCleckRowNunbwr;
         /// <summary>
         /// Arrow keys nudge every selected row, and the focused row, by a fixed step. Ctrl plus an
         /// arrow moves by 1. A plain arrow moves by 0.1. Both steps are divided by 10 when the unit

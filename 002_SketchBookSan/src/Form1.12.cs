@@ -1,6 +1,5 @@
 using Microsoft.Win32;
 using OpenCvSharp;
-using OpenCvSharp.Extensions;
 using SketchBookSan.UserForm;
 using SketchBookSan.UserTool;
 using System;

@@ -7,9 +7,7 @@ using System.Net.NetworkInformation;
 using System.Xml.Serialization;
 
 using SketchBookSan.UserTool;
-using SketchBookSan.DataClass;
 using System.Timers;
-using SketchBookSan.Viewer;
 using SketchBookSan.Properties;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 using System.Runtime.CompilerServices;
@@ -18,8 +16,6 @@ namespace SketchBookSan
 {
     partial class Form1
     {
-        private DataGridViewTextBoxColumn n;
-        private DataGridViewTextBoxColumn r;
 
 
         /// <summary>

@@ -1,6 +1,5 @@
 using Microsoft.VisualBasic.FileIO;
 using OpenCvSharp;
-using OpenCvSharp.Extensions;
 using System.Collections.Concurrent;
 using System.Data;
 using System.Drawing;

@@ -20,13 +20,6 @@ namespace SketchBookSan
 {
     public partial class Form1 : Form
     {
-        /// <summary>
-        /// The ratio is exactly 1, so widths scale only by the N passed in.
-        /// </summary>
-        static readonly float DpiScale = 96f / 96f;
-
-        public static bool PingOK;
-        public static bool WifiPinfDone;
 
         private void ini_DataGridView1()
         {

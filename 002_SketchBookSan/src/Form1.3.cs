@@ -6,12 +6,7 @@ using System.Reflection.Emit;
 using System.Resources;
 using System.Windows.Forms;
 using System.Windows.Media.Media3D;
-using SketchBookSan.BartenderClass;
-using SketchBookSan.Drawing2D;
 using SketchBookSan.UserTool;
-using SketchBookSan.UserTool_Copy;
-using SketchBookSan.UserTool_Koyo;
-using static SketchBookSan.Class1;
 
 
 namespace SketchBookSan {

@@ -1,4 +1,3 @@
-using SketchBookSan.Lang;
 using SketchBookSan.Properties;
 using SketchBookSan.UserForm;
 using SketchBookSan.UserTool;

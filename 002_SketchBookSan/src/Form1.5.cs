@@ -3,7 +3,6 @@
 #region コメントなし
 
 using OpenCvSharp;
-using OpenCvSharp.Extensions;
 using System;
 using System.Data;
 using System.IO;

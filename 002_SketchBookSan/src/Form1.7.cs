@@ -19,11 +19,8 @@ using Pen = System.Drawing.Pen;
 using Rectangle = System.Drawing.Rectangle;
 using System.Configuration.Install;
 using System.Collections.Generic;
-using OpenCvSharp.Extensions;
 
 using OpenCvSharp;
-using OpenCvSharp.WpfExtensions;
-using OpenCvSharp.Blob;
 
 using OpenCvSharp.Detail;
 using OpenCvSharp.Flann;
@@ -32,7 +29,6 @@ namespace SketchBookSan
 {
     public partial class Form1 : Form
     {
-        static readonly float DpiScale = GetDpiScale();
         /// <summary>
         /// The dialog is placed at the saved position for "directBarcodeScan" and owned by this
         /// form. It is shown modally and disposed once it closes.

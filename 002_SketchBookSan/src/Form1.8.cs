@@ -9,49 +9,10 @@ namespace SketchBookSan
 {
     public partial class Form1 : Form
     {
-        public UserTool.User user;
-        public string _writeFileName;
-        public UserTool.UserStamp userStamp;
-        bool CancelCloseFlag = false;
-
-        public double VerticalPitch_Pitch;
-        public SerialPort serialPort1;
-
-        public DataGridView dataGridView1;
-        private System.Windows.Forms.SplitContainer splitContainer1;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn Mark;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cmd;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Orign;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Texts;
-        private System.Windows.Forms.DataGridViewTextBoxColumn FH;
-        private System.Windows.Forms.DataGridViewTextBoxColumn FW;
-        private System.Windows.Forms.DataGridViewTextBoxColumn P;
-        private System.Windows.Forms.DataGridViewTextBoxColumn VP;
-        private System.Windows.Forms.DataGridViewTextBoxColumn A;
-        private System.Windows.Forms.DataGridViewTextBoxColumn X;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Y;
-        private System.Windows.Forms.DataGridViewTextBoxColumn W;
-        private System.Windows.Forms.DataGridViewTextBoxColumn h;
-        private System.Windows.Forms.DataGridViewTextBoxColumn r;
-        private System.Windows.Forms.DataGridViewTextBoxColumn F;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Speed;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn Pause;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn Reverse;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn FP;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Lx;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Ly;
-        private System.Windows.Forms.DataGridViewTextBoxColumn La;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Sx;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Sy;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Sa;
-        public UserTool.TcpClientu TcpC;
-
-        double SatampPictureRate = 0.0;
 
         //======================= DataGridView chenged event ========================================
 
 
-        public int OldComBox_StampFileNo;
 
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using SketchBookSan.UserTool;
-using OpenCvSharp.Extensions;
 
 namespace SketchBookSan
 {

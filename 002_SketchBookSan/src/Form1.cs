@@ -38,6 +38,10 @@ namespace SketchBookSan
         #endregion
 
 
+        /// <summary>
+        /// Shared session objects. Several handlers return early when user.userLevelField is
+        /// Disable and reset userStamp.FoucusStep to -1.
+        /// </summary>
         public User user;
         public UserTool.TcpClientu TcpC = new UserTool.TcpClientu();
         public UserTool.User_Font uf = new UserTool.User_Font();
@@ -59,11 +63,6 @@ namespace SketchBookSan
         public int ObjCount;  //常駐のみの値が入ってました。 
         #region 常駐サブクラス
 
-        public enum RunType
-        {
-            Nomal,
-            Profile
-        }
         public RunType runType;
 
         #endregion
@@ -114,8 +113,20 @@ namespace SketchBookSan
         #endregion
 
         #region　Undo機能
+        /// <summary>
+        /// Size of the undo ring. Slots are reused in a circle, so the oldest snapshot is
+        /// overwritten once the ring wraps.
+        /// </summary>
         const int UndoTabmeMax = 10;
+        /// <summary>
+        /// Slot in UndoTable holding the snapshot that matches the current table. It always stays
+        /// in 0..UndoTabmeMax-1.
+        /// </summary>
         int UndoTablePoint = 0;
+        /// <summary>
+        /// Ring of DataTable snapshots. UndoEge marks the oldest usable slot and RedoEge the slot
+        /// past the newest one. Undo and redo never step onto either edge.
+        /// </summary>
         DataTable[] UndoTable = new DataTable[10];
         int UndoEge = 9;
         int RedoEge = 1;
@@ -144,23 +155,6 @@ namespace SketchBookSan
         public int RunIndex = 0; //現在、実行中05 : 実行対象外 00 : 実行対象
         int ObjeReafCounta = 0;
         bool DDDDDDFlag = false;
-        public enum PictureType
-        {
-            Non,
-            Bit,
-            QR,
-            DataM,
-            TEXT,
-            BYP,
-            BYPR,
-            JOIN,
-            ARC,
-            IOControl,
-            CorD_Program, //20210826
-            CorD, //20210826
-            Jump, //20210826
-            JogM
-        }
         PictureType pictureType;
 
         double WarkingSatampBitmap = 1;
@@ -258,15 +252,26 @@ namespace SketchBookSan
         //2018/0702 F キー機能追加
         int stBarCodeCount = 0;
         //20180621 Shiftキー追加
+        /// <summary>
+        /// Offset applied to X/Y and Sx/Sy on the next arrow-key nudge. It is set fresh on every
+        /// key press.
+        /// </summary>
         double KeyShiftX = 0;
         double KeyShiftY = 0;
         //----------------------
+        /// <summary>
+        /// Set on the first SizeChanged so the one-time start-up work runs only once.
+        /// </summary>
         private bool FirstBoot;
         bool ComBox_stampFileNo1st;
 
         int DataGridViedSizeLow = 2;
 
 
+        /// <summary>
+        /// Row header index from the last left mouse-down, or -1 when the click was not on a row
+        /// header.
+        /// </summary>
         int MouawCleckRowNunbwr = -1;
 
         public int OldComBox_StampFileNo = -1; //20191108

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using OpenCvSharp.Extensions;
 using OpenCvSharp;
-using SketchBookSan.SketchModels.Objects;
 using SketchBookSan.UserTool;
 using System.Linq;
 

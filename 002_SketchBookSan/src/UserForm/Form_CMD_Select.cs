@@ -3,7 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using SketchBookSan.Properties;
-using SketchBookSan.UserTool.UserStamp;
+using static SketchBookSan.UserTool.UserStamp;
 
 namespace SketchBookSan.UserForm
 {

@@ -1,7 +1,7 @@
 namespace SketchBookSan.UserForm
 {
     using SketchBookSan.Properties;
-    using SketchBookSan.UserTool.UserStamp;
+    using static SketchBookSan.UserTool.UserStamp;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using OpenCvSharp;
-using OpenCvSharp.Extensions;
 
 using SketchBookSan.UserTool;
 using System.Diagnostics.Eventing.Reader;

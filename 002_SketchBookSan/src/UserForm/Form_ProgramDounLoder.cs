@@ -2,9 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using PelteTra.UserClass;
 using SketchBookSan.UserTool;
-using PelteTra;
 using System.Diagnostics;
 using SketchBookSan.Properties;
 

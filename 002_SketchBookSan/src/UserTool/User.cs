@@ -11,7 +11,6 @@ using System.Linq;
 using System.Resources;
 using SketchBookSan.UserForm;
 using SketchBookSan.Properties;
-using OpenCvSharp.Extensions;
 using System.Windows.Interop;
 using System.Text;
 

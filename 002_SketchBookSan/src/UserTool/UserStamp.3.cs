@@ -7,7 +7,6 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using SketchBookSan.Properties;
-using User_Font;
 using static SketchBookSan.UserTool.UserStamp;
 
 namespace SketchBookSan.UserTool

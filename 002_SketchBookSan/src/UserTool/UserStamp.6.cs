@@ -1,6 +1,4 @@
 using OpenCvSharp;
-using OpenCvSharp.Extensions;
-using OpenCvSharp.WpfExtensions;
 using SketchBookSan.UserTool;
 using System;
 using System.Windows;

@@ -4,12 +4,11 @@ using System.Windows.Media;
 using DrawingPoint = System.Drawing.Point;
 using MediaPoint = System.Windows.Point;
 
-using SketchBookSan.DataLib;
 
 
 namespace SketchBookSan.UserTool
 {
-    public class UserStamp
+    public partial class UserStamp
     {
         //スタンプとして登録する文字の座標X
         public int MouseRectPicselStartX = 0;
