@@ -484,7 +484,7 @@ namespace SketchBookSan
                 case "TRI":     // Sx,Sy
                 case "CIR":     // Sx,Sy
                     {
-                        Form_H_ObjPropety Form = new Form_H_ObjPropety(this);
+                        Form_H_OBJCT Form = new Form_H_OBJCT(this, IndexY);
                         Form.lineMode = UserStamp.LineMode.Edit;
                         Form.IndexY = IndexY;
                         Form.StartPosition = FormStartPosition.CenterParent;
@@ -499,7 +499,7 @@ namespace SketchBookSan
                 case "BMP":
                 case "DRW":
                     {
-                        Form_H_ObjPropety Form = new Form_H_ObjPropety(this);
+                        Form_H_OBJCT Form = new Form_H_OBJCT(this, IndexY);
                         Form.lineMode = UserStamp.LineMode.Edit;
                         Form.IndexY = IndexY;
                         Form.StartPosition = FormStartPosition.CenterParent;

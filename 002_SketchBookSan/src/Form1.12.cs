@@ -14,6 +14,8 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using System.Xml.Linq;
+using Point = System.Drawing.Point;
+using Size = System.Drawing.Size;
 
 namespace SketchBookSan
 {
@@ -126,7 +128,7 @@ namespace SketchBookSan
                 case "testRunToolStripMenuItem":
                     if (BackBack)
                     {
-                        uint A = user.get_Ver();
+                        user.get_Ver();
 
                     }
                     Form_Test S_Test = new Form_Test(this);

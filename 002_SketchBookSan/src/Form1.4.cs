@@ -313,7 +313,7 @@ namespace SketchBookSan
 
                 // Connecting must come after ReadParamCommStart is set above, since that flag is
                 // decided before the connection is made.
-                conectSerialPort(firstTime: true); // 接続方法判定
+                conectSerialPort(Selectswitch: true); // 接続方法判定
             
             // 通信設定リード
 

@@ -79,7 +79,7 @@ namespace SketchBookSan
         /// </summary>
         public void JogControlDialogOpen()
         {
-            using (var form = new UserForm.Form_Move_Jog(this))
+            using (var form = new UserForm.Form_Move_Jog2(this))
             {
                 form.StartPosition = FormStartPosition.CenterParent;
                 AddOwnedForm(form);   //オ－ナ－フォームにする。

@@ -210,7 +210,7 @@ namespace SketchBookSan
                         userStamp.MakeStringData(f.StampString, ref pasist, FN, i4);
 
                         userStamp.SetNewCommandType1(f.SelectCMD, f.StampString, i4, MouseStartX, MouseStartY, mousMX, mousMY, 
-                            f.QRLevel, (double)f.DMX, (double)f.DMY, _PosWaitTime, _PosAxisZ, true, false);
+                            f.QRLevel, f.DMX, f.DMY, _PosWaitTime, _PosAxisZ, true, false);
 
                         // Selects the row after the new one unless that row would be past
                         // StampMax. The CurrentCell row must exist in the grid.
@@ -658,7 +658,7 @@ namespace SketchBookSan
             { 
                 string SelectCMD = f.SelectCMD;
                 userStamp.SetNewCommandType1(f.SelectCMD, f.StampString, IndexY, MouseStartX, MouseStartY, 5, 5, 
-                    f.QRLevel, (double)f.DMX, (double)f.DMY, _PosWaitTime, _PosAxisZ, false, false);
+                    f.QRLevel, f.DMX, f.DMY, _PosWaitTime, _PosAxisZ, false, false);
 
                 dataGridView1.CurrentCell = dataGridView1[2, IndexY];
                 SSS(dataGridView1, dataGridView1.Columns["x"].Index, MouseStartStep);

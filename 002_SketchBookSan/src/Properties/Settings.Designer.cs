@@ -7,12 +7,15 @@ namespace SketchBookSan.Properties {
         private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
 
         public Settings() {
+            this.SettingsSaving += this.SettingsSavingEventHandler;
         }
 
         private void SettingChangingEventHandler(object sender, global::System.Configuration.SettingChangingEventArgs e) {
         }
 
         private void SettingsSavingEventHandler(object sender, global::System.ComponentModel.CancelEventArgs e) {
+            // Mono saves an untouched setting as empty: write each one back to itself first.
+            foreach (global::System.Configuration.SettingsProperty p in this.Properties) this[p.Name] = this[p.Name];
         }
         
         public static Settings Default => defaultInstance;

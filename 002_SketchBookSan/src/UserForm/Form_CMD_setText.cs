@@ -627,7 +627,7 @@ namespace SketchBookSan.UserForm
                     base.Show();
                     break;
                 case "toolStripButton_Force":
-                    Form_H_Foce forceForm = new Form_H_Foce(this.f1);
+                    Form_H_FoceDitail forceForm = new Form_H_FoceDitail(this.f1);
                     forceForm.StartPosition = FormStartPosition.CenterParent;
                     this.AddOwnedForm(forceForm);
                     forceForm.IndexY = this.IndexY;
@@ -647,7 +647,7 @@ namespace SketchBookSan.UserForm
                     base.Show();
                     break;
                 case "toolStripButton_Jog":
-                    Form_Move_Jog jogForm = new Form_Move_Jog(this.f1);
+                    Form_Move_Jog2 jogForm = new Form_Move_Jog2(this.f1);
                     jogForm.Owner = this;
                     jogForm.StartPosition = FormStartPosition.CenterParent;
                     this.AddOwnedForm(jogForm);

@@ -13,6 +13,7 @@ namespace SketchBookSan.UserForm
         /// this form goes through this one row.
         /// </summary>
         public int IndexY;
+        public UserTool.UserStamp.LineMode lineMode;
         private bool Buttonflag;
         private Form1 f1 = new Form1();
         /// <summary>

@@ -257,6 +257,7 @@ namespace SketchBookSan.UserForm
             this.Name = "Form_Move_Jog2";
             this.ShowIcon = false;
             this.Load += new System.EventHandler(this.Form_Move_Jog_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form_Move_Jog2_FormClosed);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBoxZ.ResumeLayout(false);

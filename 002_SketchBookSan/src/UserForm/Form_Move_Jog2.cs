@@ -24,6 +24,7 @@ namespace SketchBookSan.UserForm
         }
         private void button_OK_Click(object sender, EventArgs e)
         {
+            WriteJogPosition();
             this.DialogResult = DialogResult.OK;
             Close();
         }
@@ -118,6 +119,18 @@ namespace SketchBookSan.UserForm
 
         public double StepXPos = -10000;
         public double StepYPos = -10000;
+        public double StepZPos = -10000;
+        /// <summary>Z of the rotary centre; row heights are measured from it.</summary>
+        public double StepZCenterPos = 0;
+        /// <summary>True when the caller has already checked the link, so jogging starts at once.</summary>
+        public bool JOGRnabledWhenOpened;
+        /// <summary>The row has no command yet: OK adds a new step at the head position.</summary>
+        public bool AddNewCmdFlag;
+        public int OffLineIndexY = -1;
+        /// <summary>The caller's InfomationF, given back when the dialog closes.</summary>
+        public bool infomationF;
+        public string CMD = "";
+        public string ORIGN = "";
         bool MoveStartF;
         private void SetDefoPos()
         {
@@ -170,9 +183,68 @@ namespace SketchBookSan.UserForm
                         }
                     }
 
+                    // Only BYP rows carry a Z height.
+                    if (StepZPos != -10000 && (CMD == "BYP" || CMD == "byp"))
+                    {
+                        double dZ = StepZPos + StepZCenterPos - f1.user.mbInfomation.z * 0.001;
+                        string strZ = Math.Abs((int)(dZ * 1000)).ToString("0.000");
+                        if (dZ != 0)
+                        {
+                            f1.user.SendCmd_At("@@pitchz" + (0 < dZ ? "+" : "-") + strZ + "," + dSpeed.ToString() + "\r\n");
+                        }
+                    }
                 }
             }
 
+        }
+
+        /// <summary>
+        /// Writes the head position into row OffLineIndexY through Form1's jog callbacks, or adds
+        /// a new step there when the row had no command.
+        /// </summary>
+        private void WriteJogPosition()
+        {
+            if (!JOGRnabledWhenOpened || OffLineIndexY < 0) return;
+            if (-10000 == f1.user.mbInfomation.x || -10000 == f1.user.mbInfomation.y) return;
+            double x = f1.user.mbInfomation.x * 0.001;
+            double y = f1.user.mbInfomation.y * 0.001;
+            double z = f1.user.mbInfomation.z * 0.001 - StepZCenterPos;
+            f1.UpdateJpgUseIndexY(OffLineIndexY);
+            if (AddNewCmdFlag)
+            {
+                using (var sel = new Form_CMD_Select(f1))
+                {
+                    sel.lineMode = UserTool.UserStamp.LineMode.Add;
+                    sel.StampFileLineIndex = OffLineIndexY;
+                    sel.StartPosition = FormStartPosition.CenterParent;
+                    if (sel.ShowDialog(this) != DialogResult.OK) return;
+                    f1.userStamp.SetNewCommandType1(sel.SelectCMD, sel.StampString, OffLineIndexY, x, y, 5, 5,
+                        sel.QRLevel, sel.DMX, sel.DMY, f1._PosWaitTime, f1.userStamp.MakePositionData(z), false, true);
+                    f1.SetUndoDatable();
+                }
+                return;
+            }
+            switch (CMD)
+            {
+                case "":
+                    break;
+                case "BYP":
+                case "byp":
+                    f1.UpdateJogPositionB(CMD, x, y, x, y, z);
+                    break;
+                case "ARC":
+                case "arc":
+                    f1.UpdateJogPositionARC(CMD, x, y, z);
+                    break;
+                default:
+                    f1.UpdateJogPosition(CMD, x, y, z);
+                    break;
+            }
+        }
+
+        private void Form_Move_Jog2_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            f1.user.InfomationF = infomationF;
         }
 
         private void button_Left_MouseUp(object sender, MouseEventArgs e)
@@ -285,6 +357,15 @@ namespace SketchBookSan.UserForm
             // that point. -10000 means no target.
             if (StepXPos != -10000) MoveStartF = true;
             if (StepYPos != -10000) MoveStartF = true;
+            // Without the caller's check the link is checked here; with no link nothing can jog.
+            if (!JOGRnabledWhenOpened) JOGRnabledWhenOpened = f1.user.ComimucationCheck();
+            groupBox1.Enabled = JOGRnabledWhenOpened;
+            groupBoxZ.Enabled = JOGRnabledWhenOpened;
+            button_Home.Enabled = JOGRnabledWhenOpened;
+            if (!JOGRnabledWhenOpened) MoveStartF = false;
+            // The live position needs the status poll while the dialog is open.
+            f1.user.InfomationF = JOGRnabledWhenOpened;
+            if (CMD != "") this.Text = this.Text + " " + CMD + " " + ORIGN;
 
             PositionEditF = false;
 

@@ -50,9 +50,9 @@ namespace SketchBookSan.UserForm
         #region From Event
         private void Form_Setting_Load(object sender, EventArgs e)
         {
-            // Any level other than Sousa loses these buttons; setting, Log, Language and Info stay
+            // Any level other than Administrator loses these buttons; setting, Log, Language and Info stay
             // enabled for every level.
-            if (f1.user.userLevelMarking != UserLevel.Sousa)
+            if (f1.user.userLevelMarking != UserTool.User.UserLevel.Administrator)
             {
                 this.button_Comunication.Enabled = false;
                 this.button_Model.Enabled = false;

@@ -47,6 +47,12 @@ namespace SketchBookSan.UserTool
         public static string[] MESS_Comment = new string[MessMaxNumber];
         private const int ErrMaxNumber = 500;
         private const int MessMaxNumber = 200;
+        // Indexes into MESS_Comment for messages named in code.
+        public enum MESSAGE
+        {
+            SETING_AICMD_MUST_3_Zone = 59,
+            DIALOG_ERRLESET = 88,
+        }
 
         #endregion エラー
 
@@ -159,7 +165,11 @@ namespace SketchBookSan.UserTool
                             SolenoidoLimitSet = 78,
                             OptionBitSet = 79,
                             sendtext = 80,
-                            End = 81
+                            End = 81,
+                            StampingEnd = 82,
+                            StampingStandby = 83,
+                            UserKeyUnlock = 84,
+                            FreeMarkStandby = 85
         }
 
         public enum ComiiCmdType : ushort
