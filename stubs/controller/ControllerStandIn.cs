@@ -29,8 +29,8 @@ namespace SketchBookSan.Stubs
         public int MotionMs = 1000;
         public Action<string> Trace;
 
-        string sta = "E", runMode = "N", busy;   // busy: "H" homing, "S" marking, null idle
-        bool homed, paused;
+        string sta = "R", runMode = "N", busy;   // busy: "H" homing, "S" marking, null idle
+        bool paused;
         DateTime busyEnd; TimeSpan left;
         readonly long[] pos = new long[4];       // x, y, z, A in thousandths
         int jogAxis = -1, jogDir; double jogSpeed; DateTime jogStart;
@@ -190,7 +190,7 @@ namespace SketchBookSan.Stubs
             else if (cmd == "@@stop") { EndJog(); busy = null; paused = false; sta = Ready(); }
             else if (cmd == "@@test") { runMode = "T"; sta = Ready(); }
             else if (cmd == "@@nomal") { runMode = "N"; sta = Ready(); }
-            else if (cmd == "@@RES") { EndJog(); busy = null; paused = homed = false; runMode = "N"; sta = Ready(); }
+            else if (cmd == "@@RES") { EndJog(); busy = null; paused = false; runMode = "N"; sta = Ready(); }
             else if (cmd == "@@jog") { EndJog(); sta = Ready(); }
             else if ((m = Regex.Match(cmd, "^@@jog([xyzaA])([+-])([0-9.]+)$")).Success)
             {
@@ -232,7 +232,7 @@ namespace SketchBookSan.Stubs
             return B(ACK);
         }
 
-        string Ready() { return runMode == "T" ? "T" : homed ? "R" : "E"; }
+        string Ready() { return runMode == "T" ? "T" : "R"; }
 
         string Clock() { return (DateTime.Now + clockOffset).ToString("yyyy/MM/dd HH:mm:ss", Inv); }
 
@@ -258,7 +258,7 @@ namespace SketchBookSan.Stubs
             TimeSpan rest = busyEnd - DateTime.Now;
             if (busy == "S") runMs = (uint)Math.Max(0, MotionMs - rest.TotalMilliseconds);
             if (rest > TimeSpan.Zero) return;
-            if (busy == "H") { Array.Clear(pos, 0, 4); homed = true; }
+            if (busy == "H") Array.Clear(pos, 0, 4);
             else
             {
                 runMs = (uint)MotionMs;

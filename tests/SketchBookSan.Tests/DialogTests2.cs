@@ -46,11 +46,13 @@ namespace SketchBookSan.Tests
         {
             F.user.MB3StampFileList[7, 0] = "SEVEN";
             var f = new Form_StampDownLoad(F, false, false) { StampFileNo = 3, purposeOfUse = Form_StampDownLoad.PurposeOfUse.DounLoad };
+            DialogResult result = DialogResult.None;
+            f.FormClosing += (s, e) => result = f.DialogResult;
             f.Show();
             ListBox list = Find<ListBox>(f, "listBox_File");
             list.SelectedItem = "007:SEVEN";
             Find<Button>(f, "button_OK").PerformClick();
-            Assert.Equal(DialogResult.OK, f.DialogResult);
+            Assert.Equal(DialogResult.OK, result);
             Assert.Equal(7, f.StampFileNo);
             Assert.Equal(7, F.user.StampFileNo);
             Assert.Equal("1:FILE\\007.txt", F._readFileName);

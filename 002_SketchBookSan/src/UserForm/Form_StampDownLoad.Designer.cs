@@ -81,6 +81,7 @@ namespace SketchBookSan.UserForm
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Text = "DownLoad";
+            this.Load += new System.EventHandler(this.Form_StampDownLoad_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

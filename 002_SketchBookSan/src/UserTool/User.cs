@@ -167,7 +167,7 @@ namespace SketchBookSan.UserTool
                             sendtext = 80,
                             End = 81,
                             StampingEnd = 82,
-                            StampingStandby = 83,
+                            StampingStandby = Non,
                             UserKeyUnlock = 84,
                             FreeMarkStandby = 85
         }
