@@ -148,7 +148,7 @@ namespace SketchBookSan
             if (!Directory.Exists(text))
             {
                 DirectoryUtils.SafeCreateDirectory(text);
-                string[] files = Directory.GetFiles(Application.StartupPath + "\\FontOrignal\\Font1");
+                string[] files = Directory.GetFiles(Path.GetFullPath("FontOrignal\\Font1"));
                 foreach (string text2 in files)
                 {
                     File.Copy(text2, text + "\\" + Path.GetFileName(text2), overwrite: true);
@@ -158,7 +158,7 @@ namespace SketchBookSan
             if (!Directory.Exists(text))
             {
                 DirectoryUtils.SafeCreateDirectory(text);
-                string[] files = Directory.GetFiles(Application.StartupPath + "\\FontOrignal\\Font2");
+                string[] files = Directory.GetFiles(Path.GetFullPath("FontOrignal\\Font2"));
                 foreach (string text3 in files)
                 {
                     File.Copy(text3, text + "\\" + Path.GetFileName(text3), overwrite: true);
@@ -168,7 +168,7 @@ namespace SketchBookSan
             if (!Directory.Exists(text))
             {
                 DirectoryUtils.SafeCreateDirectory(text);
-                string[] files = Directory.GetFiles(Application.StartupPath + "\\FontOrignal\\Font3");
+                string[] files = Directory.GetFiles(Path.GetFullPath("FontOrignal\\Font3"));
                 foreach (string text4 in files)
                 {
                     File.Copy(text4, text + "\\" + Path.GetFileName(text4), overwrite: true);
@@ -178,7 +178,7 @@ namespace SketchBookSan
             if (!Directory.Exists(text))
             {
                 DirectoryUtils.SafeCreateDirectory(text);
-                string[] files = Directory.GetFiles(Application.StartupPath + "\\FontOrignal\\Logo");
+                string[] files = Directory.GetFiles(Path.GetFullPath("FontOrignal\\Logo"));
                 foreach (string text5 in files)
                 {
                     File.Copy(text5, text + "\\" + Path.GetFileName(text5), overwrite: true);

@@ -751,7 +751,7 @@ namespace SketchBookSan
             int ColAWidth = (int)(float)dataGridView1.Columns["A"].Width;
             int ColXWidth = (int)(float)dataGridView1.Columns["X"].Width;
             int ColZWidth = (int)(float)dataGridView1.Columns["Y"].Width;
-            int ColRWidth = (int)(float)dataGridView1.Columns["R"].Width;
+            int ColRWidth = (int)(float)dataGridView1.Columns["r"].Width;
             int ColFWidth = (int)(float)dataGridView1.Columns["F"].Width;
             int ColSpeedWidth = (int)(float)dataGridView1.Columns["Speed"].Width;
             int ColPauseWidth = (int)(float)dataGridView1.Columns["Pause"].Width;
