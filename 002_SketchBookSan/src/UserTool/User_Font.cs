@@ -227,7 +227,7 @@ namespace SketchBookSan.UserTool
         public string Load_FontfileToDtFont(string FontName, string FileName, DataTable dt, FontJizai mode, out double width)
         {
             string Text = "";
-            string FilePath = Path.Combine(FontName, FileName);
+            string FilePath = Path.GetFullPath(Path.Combine(FontName, FileName));
             if (File.Exists(FilePath))
             {
                 Text = File.ReadAllText(FilePath);
