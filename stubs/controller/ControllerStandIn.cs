@@ -26,7 +26,7 @@ namespace SketchBookSan.Stubs
         TcpListener listener;
 
         /// <summary>Duration of a home move and of one marking run, in milliseconds.</summary>
-        public int MotionMs = 1000;
+        public int MotionMs = 5000;
         public Action<string> Trace;
 
         string sta = "R", runMode = "N", busy;   // busy: "H" homing, "S" marking, null idle

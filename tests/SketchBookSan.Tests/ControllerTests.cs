@@ -13,7 +13,7 @@ namespace SketchBookSan.Tests
     // User against the controller stand-in on a free local port, ticked the way Form1.TimerTask does.
     public class ControllerTests : IDisposable
     {
-        readonly ControllerStandIn device = new ControllerStandIn(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "files"));
+        readonly ControllerStandIn device = new ControllerStandIn(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "files")) { MotionMs = 1000 };
         readonly User user = new User(new SerialPort(), new SerialPort()) { TcpC = new TcpClientu() };
         readonly object[] saved;
 
@@ -63,10 +63,11 @@ namespace SketchBookSan.Tests
             Assert.StartsWith("StandIn,", user.DALDARIX_parameter_Text.Split(new[] { "\r\n" }, StringSplitOptions.None)[1]);
             Assert.Equal("R", user.mbInfomation.STA);
             Assert.Equal("N", user.mbInfomation.RunMode);
+            user.SetPitch("@@pitchx+5000,10000\r\n");
+            Assert.True(Tick(() => user.mbInfomation.x == 5000));
             user.At_CmdSetHome();
             Assert.True(Tick(() => user.mbInfomation.STA == "H"));
-            Assert.True(Tick(() => user.mbInfomation.STA == "R", 200));
-            Assert.Equal(0, user.mbInfomation.x);
+            Assert.True(Tick(() => user.mbInfomation.STA == "R" && user.mbInfomation.x == 0, 200));
         }
 
         [Fact]

@@ -2434,7 +2434,7 @@ namespace SketchBookSan.UserTool
         /// </summary>
         public void Update_serialDialogView(string data)
         {
-            string[] full = data.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+            string[] full = data.Split(new string[] { "\r\n" }, StringSplitOptions.None);
             for (int i = 0; i < MB3StampFileListMax; i++)
             {
                 string[] oneRecord = full[i].Split(',');
@@ -2453,7 +2453,7 @@ namespace SketchBookSan.UserTool
         public void Make_MB3StampFileList_data(string[] FileName, string[] FileData, int FileNo)
         {
             string title = FileData[0];
-            string[] lines = title.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+            string[] lines = title.Split(new string[] { "\r\n" }, StringSplitOptions.None);
             title = lines[0];
             if (FileNo < 0)
                 return;
