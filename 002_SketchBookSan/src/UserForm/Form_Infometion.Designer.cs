@@ -50,6 +50,7 @@ namespace SketchBookSan.UserForm
             this.ClientSize = new System.Drawing.Size(424, 220);
             this.Controls.Add(this.textBox_Info);
             this.Controls.Add(this.button_OK);
+            this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "Form_Infometion";
@@ -57,6 +58,7 @@ namespace SketchBookSan.UserForm
             this.ShowInTaskbar = false;
             this.Text = "Information";
             this.Load += new System.EventHandler(this.Form_Infometion_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(Form_Maintenance.Form_Infometion_KeyDown);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

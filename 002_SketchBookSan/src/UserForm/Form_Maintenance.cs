@@ -10,7 +10,7 @@ namespace SketchBookSan.UserForm
 {
 	public class Form_Maintenance : Form
 	{
-		public string sHideModeCheck = "";
+		public static string sHideModeCheck = "";
 
 		private Form1 f1;
 
@@ -331,23 +331,24 @@ namespace SketchBookSan.UserForm
 		}
 		/// <summary>
 		/// KeyPreview is set, so these keys reach the form even when a child control has focus. Any
-		/// key outside A to E and V clears the typed sequence.
+		/// key outside A to E and V clears the typed sequence. The Information window
+		/// (Form_Infometion) takes its keys here too.
 		/// </summary>
-		private void Form_Infometion_KeyDown(object sender, KeyEventArgs e)
+		internal static void Form_Infometion_KeyDown(object sender, KeyEventArgs e)
 		{
 			switch (e.KeyData)
 			{
 				case Keys.A://0x0041
-					   this.sHideModeCheck = (this.sHideModeCheck + "A");
+					   sHideModeCheck = (sHideModeCheck + "A");
 					break;
 				case Keys.B://0x0042
-					   this.sHideModeCheck = (this.sHideModeCheck + "B");
+					   sHideModeCheck = (sHideModeCheck + "B");
 					break;
 				case Keys.C://0x0043
-					   this.sHideModeCheck = (this.sHideModeCheck + "C");
+					   sHideModeCheck = (sHideModeCheck + "C");
 					// Typing ABC toggles OperationUser, and either way it turns OperationMente
 					// off.
-					if (this.sHideModeCheck == "ABC")
+					if (sHideModeCheck == "ABC")
 					{
 						if (!Properties.Settings.Default.OperationUser)
 						{
@@ -365,17 +366,17 @@ namespace SketchBookSan.UserForm
 						}
 				}
 					// The sequence is cleared after C whether or not it matched.
-					this.sHideModeCheck = "";
+					sHideModeCheck = "";
 					break;
 				case Keys.D://0x0044
-					   this.sHideModeCheck = (this.sHideModeCheck + "D");
+					   sHideModeCheck = (sHideModeCheck + "D");
 					break;
 				case Keys.E://0x0045
-					   this.sHideModeCheck = (this.sHideModeCheck + "E");
+					   sHideModeCheck = (sHideModeCheck + "E");
 					break;
 				case Keys.V://0x0056
-					   this.sHideModeCheck = (this.sHideModeCheck + "V");
-					if (this.sHideModeCheck == "DEV")
+					   sHideModeCheck = (sHideModeCheck + "V");
+					if (sHideModeCheck == "DEV")
 					{
 						// Typing DEV turns both modes on.
 						Properties.Settings.Default.OperationUser = true;
@@ -384,10 +385,10 @@ namespace SketchBookSan.UserForm
 						MessageBox.Show(User.MESS_Comment[25]);
 					}
 					// The sequence is cleared after V whether or not it matched.
-					this.sHideModeCheck = "";
+					sHideModeCheck = "";
 					break;
 				default:
-					this.sHideModeCheck = "";
+					sHideModeCheck = "";
 					break;
 			}
 		}
@@ -697,7 +698,7 @@ this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
 			this.ShowIcon = false;
 			this.ShowInTaskbar = false;
 			this.Load += new System.EventHandler(this.Form_Infometion_Load);
-			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form_Infometion_KeyDown);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(Form_Infometion_KeyDown);
 			this.groupBox1.ResumeLayout(false);
 			this.groupBox1.PerformLayout();
 			this.groupBox2.ResumeLayout(false);
