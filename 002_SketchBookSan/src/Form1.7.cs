@@ -913,6 +913,7 @@ namespace SketchBookSan
                         UpdateLoadFileHistory();
                     }
                     break;
+                case "saveAsToolStripMenuItem":
                 case "saveAsNewAToolStripMenuItem":
                     StampFileSaveAS();
                     break;

@@ -255,6 +255,7 @@ namespace SketchBookSan
             this.saveSToolStripMenuItem.Click += new System.EventHandler(this.newFileNToolStripMenuItem_Click);
             this.saveAsToolStripMenuItem.Name = "saveAsToolStripMenuItem";
             this.saveAsToolStripMenuItem.Text = "Save as";
+            this.saveAsToolStripMenuItem.Click += new System.EventHandler(this.newFileNToolStripMenuItem_Click);
             this.saveAsNewAToolStripMenuItem.Name = "saveAsNewAToolStripMenuItem";
             this.saveAsNewAToolStripMenuItem.Text = "Save &as new";
             this.saveAsNewAToolStripMenuItem.Click += new System.EventHandler(this.newFileNToolStripMenuItem_Click);

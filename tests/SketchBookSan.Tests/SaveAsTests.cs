@@ -1,0 +1,48 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SketchBookSan.Properties;
+using Xunit;
+
+namespace SketchBookSan.Tests
+{
+    public class SaveAsTests
+    {
+        [Fact]
+        public void FileSaveAs_WritesTheGridToTheFileChosenInTheSaveDialog()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".STM");
+            string folder = Settings.Default.FolderOS_StampFile;
+            // the save dialog is answered as a person would: a file name, then Save
+            var answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (d == null) return;
+                answer.Stop();
+                d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                d.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            };
+            using (var main = new Form1())
+            {
+                try
+                {
+                    main.ColumListUpdatet();
+                    main.userStamp.dt_Stamp.Rows[0]["Cmd"] = "TEXT";
+                    main.userStamp.dt_Stamp.Rows[0]["Texts"] = "SAVEAS";
+                    answer.Start();
+                    var file = (ToolStripMenuItem)main.MainMenuStrip.Items["faileFToolStripMenuItem"];
+                    file.DropDownItems["saveAsToolStripMenuItem"].PerformClick();
+                    Assert.Contains("SAVEAS", File.ReadAllText(path));
+                }
+                finally
+                {
+                    answer.Dispose();
+                    File.Delete(path);
+                    Settings.Default.FolderOS_StampFile = folder;
+                    Settings.Default.Save();
+                }
+            }
+        }
+    }
+}
