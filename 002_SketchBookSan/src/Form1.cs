@@ -524,7 +524,6 @@ namespace SketchBookSan
 
                         // Reset returns all user settings to their defaults, so the Upgrade flag
                         // also becomes false and has to be set again below.
-                        Settings.Default.Reload();
                         Settings.Default.Reset();
                         MB3DefoltParam MB3DEF = new MB3DefoltParam();
                         // Default parameters are written to replace the values that
