@@ -60,7 +60,7 @@ namespace SketchBookSan.Tests
         public void ConnectReadsIdAndParameters_AndAStatusPollFillsMbInfomation()
         {
             Assert.Contains("SN-000001", user.DALDARIX_HardWareParameter_Text);
-            Assert.StartsWith("StandIn,", user.DALDARIX_parameter_Text.Split(new[] { "\r\n" }, StringSplitOptions.None)[1]);
+            Assert.StartsWith("MB3,", user.DALDARIX_parameter_Text.Split(new[] { "\r\n" }, StringSplitOptions.None)[1]);
             Assert.Equal("R", user.mbInfomation.STA);
             Assert.Equal("N", user.mbInfomation.RunMode);
             user.SetPitch("@@pitchx+5000,10000\r\n");
