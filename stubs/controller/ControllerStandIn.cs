@@ -159,9 +159,11 @@ namespace SketchBookSan.Stubs
             if ((m = Regex.Match(cmd, "^@@f_del\"(.*)\"$")).Success) return B(files.Remove(m.Groups[1].Value) ? ACK : NAK);
             if (cmd == "@@f_alldelstamp") { DeleteUnder("1:FILE\\"); DeleteUnder("1:OBJ\\"); return B(ACK); }
             if ((m = Regex.Match(cmd, "^@f_alldelFile\"(.*)\"$")).Success) { DeleteUnder(m.Groups[1].Value.TrimEnd('\\') + "\\"); return B(ACK); }
+            // Fields 3-10 as Form_Maintenance reads them: 3 characters total (marks counted here), 4 solenoid
+            // count, 5 its limit, 6 option bits, 7 USB barcode, 8 solenoid, 10 solenoid total.
             if (cmd == "@@VER")
-                return B("VER,1.00,2024/01/01," + string.Join(",", new uint[] { (uint)stampCount, solenoid, solenoidLimit, optBits, 0, solenoidTotal, 0,
-                    solenoidLimit > solenoid ? solenoidLimit - solenoid : 0 }.Select(v => v.ToString("X8"))) + "\r\n");
+                return B("VER,1.00,2024/01/01," + string.Join(",", new uint[] { (uint)stampCount, solenoid, solenoidLimit, optBits, 0, solenoid, 0,
+                    solenoidTotal }.Select(v => v.ToString("X8"))) + "\r\n");
             if (cmd == "@@calender") return B(Clock() + "\r\n");
             if (cmd.StartsWith("@@set_calender"))
             {
@@ -205,8 +207,9 @@ namespace SketchBookSan.Stubs
                 pos["xyza".IndexOf(char.ToLower(m.Groups[1].Value[0]))] += (m.Groups[2].Value == "+" ? 1 : -1) * (long)double.Parse(m.Groups[3].Value, Inv);
             else if (cmd.StartsWith("@@set_ins"))
             {
+                // "@@set_ins<no>\t<code>[\t<no>\t<code>...]" (User.At_CmdInsert)
                 string[] p = cmd.Substring(9).Split('\t');
-                for (int i = 1; i + 1 < p.Length; i += 2)
+                for (int i = 0; i + 1 < p.Length; i += 2)
                 {
                     int no;
                     if (int.TryParse(p[i], out no) && no >= 1 && no <= 50) inserts[no - 1] = p[i + 1];
