@@ -29,9 +29,9 @@ namespace SketchBookSan.UserForm
         {
             try
             {
-                // The path is relative to the current directory. For example, a folder named "A"
-                // gives "font\\UserFont\\A".
-                SaveFontFolder = "font\\UserFont\\" + comboBox_FontName.SelectedItem.ToString();
+                // The path is relative to the start folder. For example, a folder named "A" gives
+                // "Font\\Userfont\\A" (Settings.FolderDefoFontUserfont).
+                SaveFontFolder = Properties.Settings.Default.FolderDefoFontUserfont + "\\" + comboBox_FontName.SelectedItem.ToString();
                 ReadFontName = comboBox_DALDARIX.SelectedItem.ToString();
                 DialogResult = DialogResult.OK;
                 Close();
@@ -92,10 +92,7 @@ namespace SketchBookSan.UserForm
                 if (f1.TextBos_1 == "") { return; }
                 // An existing folder is reused, and the list is still refreshed so it can be
                 // picked.
-                if (!Directory.Exists("font\\UserFont\\" + f1.TextBos_1))
-                {
-                    Directory.CreateDirectory("font\\UserFont\\" + f1.TextBos_1);
-                }
+                DirectoryUtils.SafeCreateDirectory(Path.Combine(DirectoryUtils.UserFontFolder, f1.TextBos_1));
                 MakeComboboxFontList();
 
             }

@@ -4071,7 +4071,7 @@ namespace SketchBookSan.UserTool
         /// </summary>
         public void GetFontFolderPath(string SendFontName, int index)
         {
-            string UserFontFolder = System.Windows.Forms.Application.StartupPath + "\\Font\\UserFont\\";
+            string UserFontFolder = DirectoryUtils.UserFontFolder + Path.DirectorySeparatorChar;
             string FontFolder = System.Windows.Forms.Application.StartupPath + "\\Font\\";
             string FolderPath = "";
             if (index < 3)

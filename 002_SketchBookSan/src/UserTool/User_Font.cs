@@ -31,7 +31,6 @@ namespace SketchBookSan.UserTool
         public double UnicFontOffsetX = 0;
         public string[] UserFontDir = new string[0];
 
-        private const string UserFontFolder = "font\\UserFont";
         private const double FontGrid = 360;
         private const double FontMargin = 20;
 
@@ -65,7 +64,7 @@ namespace SketchBookSan.UserTool
         }
 
         /// <summary>
-        /// The three standard fonts (FolderDefoFont1-3) followed by the user fonts in font\UserFont.
+        /// The three standard fonts (FolderDefoFont1-3) followed by the user fonts in Font\Userfont.
         /// Folder names only, or with FullPath the folders as the FolderUseFont settings hold them.
         /// </summary>
         public string[] MakeFontList(bool FullPath)
@@ -77,7 +76,7 @@ namespace SketchBookSan.UserTool
             }
             try
             {
-                UserFontDir = Directory.GetDirectories(UserFontFolder);
+                UserFontDir = Directory.GetDirectories(DirectoryUtils.UserFontFolder);
             }
             catch
             {
@@ -97,7 +96,7 @@ namespace SketchBookSan.UserTool
         {
             try
             {
-                return Directory.GetDirectories(UserFontFolder).Select(d => Path.GetFileName(d).Split('\\').Last()).ToArray();
+                return Directory.GetDirectories(DirectoryUtils.UserFontFolder).Select(d => Path.GetFileName(d).Split('\\').Last()).ToArray();
             }
             catch
             {
