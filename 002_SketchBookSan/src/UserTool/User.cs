@@ -582,6 +582,8 @@ namespace SketchBookSan.UserTool
         #region USER
         public void FormOpenWaitShow(string Message, bool Flag)
         {
+            // One wait window at a time: a new one replaces the one still open.
+            FormOpenWaitClose();
             FormOpenWait = new Form_OpenWait(this);
             FormOpenWait.StartPosition = FormStartPosition.CenterScreen;
             FormOpenWait.TopMost = true;
@@ -591,9 +593,11 @@ namespace SketchBookSan.UserTool
         }
         public void FormOpenWaitClose()
         {
+            // Dispose, not Close: Mono ignores Close on a window that a message box shown from
+            // another thread has disabled (MESS 15 after a font send), and leaves it on screen.
             try
             {
-                FormOpenWait.Close();
+                FormOpenWait.Dispose();
             }
             catch
             {
@@ -1682,6 +1686,7 @@ namespace SketchBookSan.UserTool
                                 }
                                     break;
                             case ComStampReedType.AllReadEnd:
+                                FormOpenWaitClose();
                                 comicattionStatus[0] = ComicattionStatus.ReadFileAllEnd;
                                 break;
                             default:
