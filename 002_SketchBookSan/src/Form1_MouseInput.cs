@@ -51,8 +51,8 @@ namespace SketchBookSan
             {
                 case "BYP":
                 case "byp":
-                    dataGridView1.Rows[MouseStartStep].Cells["x"].Value = (MouseStartX + sXX).ToString(userStamp.XYDotPosition);
-                    dataGridView1.Rows[MouseStartStep].Cells["y"].Value = (MouseStartY - sYY).ToString(userStamp.XYDotPosition);
+                    dataGridView1.Rows[MouseStartStep].Cells["X"].Value = (MouseStartX + sXX).ToString(userStamp.XYDotPosition);
+                    dataGridView1.Rows[MouseStartStep].Cells["Y"].Value = (MouseStartY - sYY).ToString(userStamp.XYDotPosition);
                     break;
                 case "LINE":
                     objLine(sXX, sYY);
@@ -72,7 +72,7 @@ namespace SketchBookSan
                     // not wrapped and can go above 360 or below 0.
                     dataGridView1.Rows[MouseStartStep].Cells["A"].Value = (StepAngle - ClikStartAngle + StepStartAngle).ToString(userStamp.AngDotPosition);
 
-                    SSS(dataGridView1, dataGridView1.Columns["a"].Index, MouseStartStep);//データグリッドビュー各所の　必要ない部分有るけど　ここで使用しているのはここだけ(まだ)
+                    SSS(dataGridView1, dataGridView1.Columns["A"].Index, MouseStartStep);//データグリッドビュー各所の　必要ない部分有るけど　ここで使用しているのはここだけ(まだ)
                     break;
             }
         }
@@ -87,15 +87,15 @@ namespace SketchBookSan
             switch (foucusType)
             {
                 case UserStamp.FoucusType.XY:
-                    dataGridView1.Rows[MouseStartStep].Cells["x"].Value = (MouseStartX + X).ToString(userStamp.XYDotPosition);
-                    dataGridView1.Rows[MouseStartStep].Cells["y"].Value = (MouseStartY - Y).ToString(userStamp.XYDotPosition);
+                    dataGridView1.Rows[MouseStartStep].Cells["X"].Value = (MouseStartX + X).ToString(userStamp.XYDotPosition);
+                    dataGridView1.Rows[MouseStartStep].Cells["Y"].Value = (MouseStartY - Y).ToString(userStamp.XYDotPosition);
                     break;
                 case UserStamp.FoucusType.MN:
                     dataGridView1.Rows[MouseStartStep].Cells["m"].Value = (X).ToString(userStamp.XYDotPosition);
                     dataGridView1.Rows[MouseStartStep].Cells["n"].Value = (Y).ToString(userStamp.XYDotPosition);
                     break;
                 case UserStamp.FoucusType.WH:
-                    dataGridView1.Rows[MouseStartStep].Cells["w"].Value = (X).ToString(userStamp.XYDotPosition);
+                    dataGridView1.Rows[MouseStartStep].Cells["W"].Value = (X).ToString(userStamp.XYDotPosition);
                     dataGridView1.Rows[MouseStartStep].Cells["h"].Value = (Y).ToString(userStamp.XYDotPosition);
                     break;
             }
@@ -223,7 +223,7 @@ namespace SketchBookSan
                             dataGridView1.CurrentCell = dataGridView1[2, i4 + 1];
                         }
 
-                        SSS(dataGridView1, dataGridView1.Columns["x"].Index, MouseStartStep);
+                        SSS(dataGridView1, dataGridView1.Columns["X"].Index, MouseStartStep);
                         userStamp.set_MousePointClear();
 
                         userStamp.FoucusStep = i4;
@@ -661,7 +661,7 @@ namespace SketchBookSan
                     f.QRLevel, f.DMX, f.DMY, _PosWaitTime, _PosAxisZ, false, false);
 
                 dataGridView1.CurrentCell = dataGridView1[2, IndexY];
-                SSS(dataGridView1, dataGridView1.Columns["x"].Index, MouseStartStep);
+                SSS(dataGridView1, dataGridView1.Columns["X"].Index, MouseStartStep);
 
                 userStamp.FoucusStep = IndexY;
 

@@ -433,7 +433,7 @@ namespace SketchBookSan.UserForm
 
                                     // For ARC lines the grid cell for column a is also passed to
                                     // SSS after the row is updated.
-                                    f1.SSS(f1.dataGridView1, f1.dataGridView1.Columns["a"].Index, IndexY);
+                                    f1.SSS(f1.dataGridView1, f1.dataGridView1.Columns["A"].Index, IndexY);
                                     break;
                                 default:
                                     f1.userStamp.dt_Stamp.Rows[IndexY]["a"] = TB.Text;
