@@ -657,6 +657,7 @@ namespace SketchBookSan
             if (f.ShowDialog() == DialogResult.OK)
             { 
                 string SelectCMD = f.SelectCMD;
+                dataGridView1.EndEdit();
                 userStamp.SetNewCommandType1(f.SelectCMD, f.StampString, IndexY, MouseStartX, MouseStartY, 5, 5, 
                     f.QRLevel, f.DMX, f.DMY, _PosWaitTime, _PosAxisZ, false, false);
 
