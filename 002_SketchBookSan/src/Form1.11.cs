@@ -759,7 +759,7 @@ namespace SketchBookSan
             int ColumnIndex = e.ColumnIndex;
             string CurrentColumName = dgv.Columns[e.ColumnIndex].Name;
             string Cmd = dataGridView1.Rows[RowIndex].Cells["Cmd"].Value.ToString();
-            if (e.RowIndex == dgv.NewRowIndex || !dgv.IsCurrentCellDirty) return;
+            if (e.RowIndex == dgv.NewRowIndex || !dgv.IsCurrentCellInEditMode) return;
 
             #region テキストボックスエンド
             // An empty Texts value is rejected. The limits are 80 Shift_JIS bytes for QR, 80
