@@ -586,6 +586,9 @@ namespace SketchBookSan
             ini_DataGridView1();
 
             dataGridView1.EditingControlShowing += dataGridView1_EditingControlShowing;
+            // A header click: .NET raises CellMouseClick with RowIndex -1 (and ColumnHeaderMouseClick),
+            // Mono raises only ColumnHeaderMouseClick; so Mono alone routes it to the same handler.
+            if (Type.GetType("Mono.Runtime") != null) dataGridView1.ColumnHeaderMouseClick += dataGridView1_CellMouseClick;
             // Owner-draw mode means the items are shown only through the DrawItem handler hooked
             // on the next line.
             toolStripComboBox_StampFileNo.ComboBox.DrawMode = DrawMode.OwnerDrawFixed;
