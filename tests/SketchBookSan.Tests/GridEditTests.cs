@@ -1,0 +1,90 @@
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using SketchBookSan.UserForm;
+using Xunit;
+
+namespace SketchBookSan.Tests
+{
+    /// <summary>
+    /// Rows made from the grid (Insert line, an empty line's Cmd cell) and dragged in the preview,
+    /// through Form1's own handlers; the command dialog is answered by pressing one of its buttons.
+    /// </summary>
+    public class GridEditTests
+    {
+        static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        static void Mouse(Form1 f, string handler, int x, int y)
+        {
+            Call(f, "pictureBox1_" + handler, Field(f, "pictureBox_CsvMarking"), new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        }
+
+        static void InsertLine(Form1 f)
+        {
+            Call(f, "deleteToolStripMenuItem_MouseDown", Field(f, "insertLineToolStripMenuItem"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        }
+
+        // Presses the named button of the command dialog once it is open.
+        static Timer Choose(string button)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms)
+                    if (d is Form_CMD_Select && d.Visible) { ((Button)d.Controls.Find(button, true)[0]).PerformClick(); break; }
+            };
+            t.Start();
+            return t;
+        }
+
+        [Fact]
+        public void InsertLineAddsARowThatDraggingItsBodyMoves()
+        {
+            var f = new Form1();
+            f.dataGridView1.CurrentCell = f.dataGridView1[2, 1];
+            Mouse(f, "MouseDown", 100, 100);   // the insert point, on empty space
+            Mouse(f, "MouseUp", 100, 100);
+            using (Choose("button_Rect"))
+                InsertLine(f);
+            DataRow r = f.userStamp.dt_Stamp.Rows[1];
+            Assert.Equal("RECT", r["Cmd"]);
+            double x = double.Parse(r["x"].ToString());
+
+            // a click inside the 5 x 5 rectangle focuses it, then a drag moves it right
+            Mouse(f, "MouseDown", 106, 106);
+            Mouse(f, "MouseUp", 106, 106);
+            Mouse(f, "MouseDown", 106, 106);
+            Mouse(f, "MouseMove", 146, 106);
+            Mouse(f, "MouseUp", 146, 106);
+            Assert.True(double.Parse(r["x"].ToString()) > x);
+            Assert.Equal(r["x"], f.dataGridView1["X", 1].Value);
+        }
+
+        [Fact]
+        public void CmdCellOfAnEmptyLineMakesTheRowInsertLineMakesInItsPlace()
+        {
+            var f = new Form1();
+            f.dataGridView1.CurrentCell = f.dataGridView1[2, 1];
+            using (Choose("button_Cir"))
+                InsertLine(f);
+            DataTable t = f.userStamp.dt_Stamp;
+            int rows = t.Rows.Count;
+            object[] inserted = t.Rows[1].ItemArray;
+
+            f.dataGridView1.CurrentCell = f.dataGridView1[2, 0];
+            using (Choose("button_Cir"))
+                Call(f, "DatagridCmdChange", 0);
+            Assert.Equal(inserted, t.Rows[0].ItemArray);
+            Assert.Equal(inserted, t.Rows[1].ItemArray);
+            Assert.Equal(rows, t.Rows.Count);
+        }
+    }
+}
