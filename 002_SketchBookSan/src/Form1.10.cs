@@ -113,14 +113,14 @@ namespace SketchBookSan
                             dataGridView1.Rows[MouseStartStep].Cells["Sy"].Value = SY;
                             dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LX;
                             dataGridView1.Rows[MouseStartStep].Cells["Ly"].Value = LY;
-                            dataGridView1.Rows[MouseStartStep].Cells["W"].Value = LX;
+                            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = LX;
                             dataGridView1.Rows[MouseStartStep].Cells["h"].Value = LY;
                             break;
                         case UserTool.UserStamp.FoucusType.Wide://左上角 左右      
                             // Only Lx and w are written here. The start point is not moved for a
                             // width drag at the top-left anchor.
                             dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LX;
-                            dataGridView1.Rows[MouseStartStep].Cells["W"].Value = LX;
+                            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = LX;
                             break;
                         case UserTool.UserStamp.FoucusType.TRY://左上
                             // TRY writes only "m". It holds the cursor's x along the object's own
@@ -169,12 +169,12 @@ namespace SketchBookSan
                             dataGridView1.Rows[MouseStartStep].Cells["Sy"].Value = YY;
                             dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LX;
                             dataGridView1.Rows[MouseStartStep].Cells["Ly"].Value = LY;
-                            dataGridView1.Rows[MouseStartStep].Cells["W"].Value = LX;
+                            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = LX;
                             dataGridView1.Rows[MouseStartStep].Cells["h"].Value = LY;
                             break;
                         case UserTool.UserStamp.FoucusType.Wide://左中 左右
                             dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LX;
-                            dataGridView1.Rows[MouseStartStep].Cells["W"].Value = LX;
+                            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = LX;
                             break;
                         case UserTool.UserStamp.FoucusType.TRY://左中
                             double mX1 = mX - ix;
@@ -220,7 +220,7 @@ namespace SketchBookSan
                             dataGridView1.Rows[MouseStartStep].Cells["Sy"].Value = yY;
                             dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LX;
                             dataGridView1.Rows[MouseStartStep].Cells["Ly"].Value = LY;
-                            dataGridView1.Rows[MouseStartStep].Cells["W"].Value = LX;
+                            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = LX;
                             dataGridView1.Rows[MouseStartStep].Cells["h"].Value = LY;
                             break;
                         // Sx and Sy are written back unchanged from the stored x and y, together
@@ -229,7 +229,7 @@ namespace SketchBookSan
                             dataGridView1.Rows[MouseStartStep].Cells["Sx"].Value = xX;
                             dataGridView1.Rows[MouseStartStep].Cells["Sy"].Value = yY;
                             dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LX;
-                            dataGridView1.Rows[MouseStartStep].Cells["W"].Value = LX;
+                            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = LX;
                             break;
                         case UserTool.UserStamp.FoucusType.TRY://左下
                             double mX1 = mX - ix;
@@ -270,7 +270,7 @@ namespace SketchBookSan
                             dataGridView1.Rows[MouseStartStep].Cells["Sx"].Value = X_X;
                             dataGridView1.Rows[MouseStartStep].Cells["Sy"].Value = Y_Y;
                             dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LX;
-                            dataGridView1.Rows[MouseStartStep].Cells["W"].Value = LX;
+                            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = LX;
                             break;
                         case UserTool.UserStamp.FoucusType.Zoom:  //上中 全部
                             c_xx = LX;
@@ -290,7 +290,7 @@ namespace SketchBookSan
                             dataGridView1.Rows[MouseStartStep].Cells["Sy"].Value = Y_Y;
                             dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LX;
                             dataGridView1.Rows[MouseStartStep].Cells["Ly"].Value = LY;
-                            dataGridView1.Rows[MouseStartStep].Cells["W"].Value = LX;
+                            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = LX;
                             dataGridView1.Rows[MouseStartStep].Cells["h"].Value = LY;
                             break;
                         case UserTool.UserStamp.FoucusType.Hight://上中 上下
@@ -351,7 +351,7 @@ namespace SketchBookSan
                             dataGridView1.Rows[MouseStartStep].Cells["Sy"].Value = Y_Y;
                             dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LX;
                             dataGridView1.Rows[MouseStartStep].Cells["Ly"].Value = LY;
-                            dataGridView1.Rows[MouseStartStep].Cells["W"].Value = LX;
+                            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = LX;
                             dataGridView1.Rows[MouseStartStep].Cells["h"].Value = LY;
                             break;
                         case UserTool.UserStamp.FoucusType.Hight:
@@ -390,7 +390,7 @@ namespace SketchBookSan
                             dataGridView1.Rows[MouseStartStep].Cells["Sx"].Value = X_X;
                             dataGridView1.Rows[MouseStartStep].Cells["Sy"].Value = Y_Y;
                             dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LX;
-                            dataGridView1.Rows[MouseStartStep].Cells["W"].Value = LX;
+                            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = LX;
                             break;
                         case UserTool.UserStamp.FoucusType.TRY:
                             double mX1 = mX - ix;
@@ -430,14 +430,14 @@ namespace SketchBookSan
                             dataGridView1.Rows[MouseStartStep].Cells["Sx"].Value = X_X;
                             dataGridView1.Rows[MouseStartStep].Cells["Sy"].Value = Y_Y;
                             dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LX;
-                            dataGridView1.Rows[MouseStartStep].Cells["W"].Value = LX;
+                            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = LX;
                             break;
                         case UserTool.UserStamp.FoucusType.Zoom://下中
                             dataGridView1.Rows[MouseStartStep].Cells["Sx"].Value = X_X;
                             dataGridView1.Rows[MouseStartStep].Cells["Sy"].Value = Y_Y;
                             dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LX;
                             dataGridView1.Rows[MouseStartStep].Cells["Ly"].Value = LY;
-                            dataGridView1.Rows[MouseStartStep].Cells["W"].Value = LX;
+                            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = LX;
                             dataGridView1.Rows[MouseStartStep].Cells["h"].Value = LY;
                             break;
                         case UserTool.UserStamp.FoucusType.Hight://下中
@@ -499,7 +499,7 @@ namespace SketchBookSan
                             dataGridView1.Rows[MouseStartStep].Cells["Sy"].Value = Y_Y;
                             dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LX;
                             dataGridView1.Rows[MouseStartStep].Cells["Ly"].Value = LY;
-                            dataGridView1.Rows[MouseStartStep].Cells["W"].Value = LX;
+                            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = LX;
                             dataGridView1.Rows[MouseStartStep].Cells["h"].Value = LY;
                             break;
                         case UserTool.UserStamp.FoucusType.Wide://右上 左右
@@ -518,7 +518,7 @@ namespace SketchBookSan
                             dataGridView1.Rows[MouseStartStep].Cells["Sx"].Value = X_X;
                             dataGridView1.Rows[MouseStartStep].Cells["Sy"].Value = Y_Y;
                             dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LX;
-                            dataGridView1.Rows[MouseStartStep].Cells["W"].Value = LX;
+                            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = LX;
                             break;
                         case UserTool.UserStamp.FoucusType.TRY://右上
                             double mX1 = mX - ix;
@@ -572,7 +572,7 @@ namespace SketchBookSan
                             dataGridView1.Rows[MouseStartStep].Cells["Sx"].Value = X_X;
                             dataGridView1.Rows[MouseStartStep].Cells["Sy"].Value = Y_Y;
                             dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LY;
-                            dataGridView1.Rows[MouseStartStep].Cells["W"].Value = LY;
+                            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = LY;
                             break;
                         case UserTool.UserStamp.FoucusType.Zoom:  //右中
                             // Only LY is doubled here. LX already spans the full width, measured
@@ -592,7 +592,7 @@ namespace SketchBookSan
                             dataGridView1.Rows[MouseStartStep].Cells["Sy"].Value = Y_Y;
                             dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LX;
                             dataGridView1.Rows[MouseStartStep].Cells["Ly"].Value = LY;
-                            dataGridView1.Rows[MouseStartStep].Cells["W"].Value = LX;
+                            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = LX;
                             dataGridView1.Rows[MouseStartStep].Cells["h"].Value = LY;
                             break;
                         case UserTool.UserStamp.FoucusType.TRY:
@@ -637,14 +637,14 @@ namespace SketchBookSan
                             dataGridView1.Rows[MouseStartStep].Cells["Sy"].Value = Y_Y;
                             dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LX;
                             dataGridView1.Rows[MouseStartStep].Cells["Ly"].Value = LY;
-                            dataGridView1.Rows[MouseStartStep].Cells["W"].Value = LX;
+                            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = LX;
                             dataGridView1.Rows[MouseStartStep].Cells["h"].Value = LY;
                             break;
                         case UserTool.UserStamp.FoucusType.Wide:  // 右下 wide
                             dataGridView1.Rows[MouseStartStep].Cells["Sx"].Value = X_X;
                             dataGridView1.Rows[MouseStartStep].Cells["Sy"].Value = Y_Y;
                             dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LX;
-                            dataGridView1.Rows[MouseStartStep].Cells["W"].Value = LX;
+                            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = LX;
                             break;
                         case UserTool.UserStamp.FoucusType.TRY:   // 右下
                             double mX1 = mX - ix;

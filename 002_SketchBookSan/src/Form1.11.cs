@@ -639,7 +639,7 @@ namespace SketchBookSan
             int ColumnIndex = dataGridView1.CurrentCell.ColumnIndex;
             int RowIndex = dataGridView1.CurrentRow.Index;
             string CurrentColumName = userStamp.dt_Stamp.Columns[ColumnIndex].ColumnName;
-            string Cmd = dataGridView1.Rows[RowIndex].Cells["Cmd"].Value.ToString();
+            string Cmd = dataGridView1.Rows[RowIndex].Cells["CMD"].Value.ToString();
             switch (CurrentColumName)
             {
                 case "VP":
@@ -758,7 +758,7 @@ namespace SketchBookSan
             int RowIndex = dataGridView1.CurrentRow.Index;
             int ColumnIndex = e.ColumnIndex;
             string CurrentColumName = dgv.Columns[e.ColumnIndex].Name;
-            string Cmd = dataGridView1.Rows[RowIndex].Cells["Cmd"].Value.ToString();
+            string Cmd = dataGridView1.Rows[RowIndex].Cells["CMD"].Value.ToString();
             if (e.RowIndex == dgv.NewRowIndex || !dgv.IsCurrentCellInEditMode) return;
 
             #region テキストボックスエンド

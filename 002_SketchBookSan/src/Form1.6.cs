@@ -114,7 +114,7 @@ namespace SketchBookSan
                 #endregion
                 // An empty CMD in the chosen row means the dialog is creating a step, not editing
                 // one.
-                if (dataGridView1.Rows[buf].Cells["Cmd"].Value.ToString() == "")
+                if (dataGridView1.Rows[buf].Cells["CMD"].Value.ToString() == "")
                 {
                     form.AddNewCmdFlag = true;
                 }
@@ -126,7 +126,7 @@ namespace SketchBookSan
                     form.OffLineIndexY = buf;
                     try
                     {
-                        form.StepXPos = double.Parse(dataGridView1.Rows[buf].Cells["Sx"].Value.ToString());
+                        form.StepXPos = double.Parse(dataGridView1.Rows[buf].Cells["sx"].Value.ToString());
                     }
                     catch
                     {
@@ -134,7 +134,7 @@ namespace SketchBookSan
                     }
                     try
                     {
-                        form.StepYPos = double.Parse(dataGridView1.Rows[buf].Cells["Sy"].Value.ToString());
+                        form.StepYPos = double.Parse(dataGridView1.Rows[buf].Cells["sy"].Value.ToString());
                     }
                     catch
                     {
@@ -173,15 +173,15 @@ namespace SketchBookSan
                 bool flagBuf = user.InfomationF;
                 form.infomationF = user.InfomationF;
                 #region //現在値を退避しておく
-                form.CMD = dataGridView1.Rows[buf].Cells["Cmd"].Value.ToString();
+                form.CMD = dataGridView1.Rows[buf].Cells["CMD"].Value.ToString();
                 form.ORIGN = dataGridView1.Rows[buf].Cells["Orign"].Value.ToString();
 
                 // Snapshot of the row's raw cell strings, taken before the dialog can change them.
                 // These are the values written back if the dialog is cancelled.
-                string x = dataGridView1.Rows[buf].Cells["X"].Value.ToString();
-                string y = dataGridView1.Rows[buf].Cells["Y"].Value.ToString();
-                string sx = dataGridView1.Rows[buf].Cells["Sx"].Value.ToString();
-                string sy = dataGridView1.Rows[buf].Cells["Sy"].Value.ToString();
+                string x = dataGridView1.Rows[buf].Cells["x"].Value.ToString();
+                string y = dataGridView1.Rows[buf].Cells["y"].Value.ToString();
+                string sx = dataGridView1.Rows[buf].Cells["sx"].Value.ToString();
+                string sy = dataGridView1.Rows[buf].Cells["sy"].Value.ToString();
                 string orign = dataGridView1.Rows[buf].Cells["Orign"].Value.ToString();
                 string h = dataGridView1.Rows[buf].Cells["h"].Value.ToString();
                 string A = dataGridView1.Rows[buf].Cells["A"].Value.ToString();
@@ -203,13 +203,13 @@ namespace SketchBookSan
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                 }
-                else if (dataGridView1.Rows[buf].Cells["Cmd"].Value.ToString() != "")
+                else if (dataGridView1.Rows[buf].Cells["CMD"].Value.ToString() != "")
                 {
-                    dataGridView1.Rows[buf].Cells["X"].Value = x;
-                    dataGridView1.Rows[buf].Cells["Y"].Value = y;
+                    dataGridView1.Rows[buf].Cells["x"].Value = x;
+                    dataGridView1.Rows[buf].Cells["y"].Value = y;
 
-                    dataGridView1.Rows[buf].Cells["Sx"].Value = sx;
-                    dataGridView1.Rows[buf].Cells["Sy"].Value = sy;
+                    dataGridView1.Rows[buf].Cells["sx"].Value = sx;
+                    dataGridView1.Rows[buf].Cells["sy"].Value = sy;
 
                     dataGridView1.Rows[buf].Cells["Orign"].Value = orign;
                     // OrignO gets the same saved origin as Orign, so both columns return to the
@@ -232,11 +232,11 @@ namespace SketchBookSan
         public void UpdateJogPositionB(string CMD, double X, double Y, double sX, double sY, double z)
         {
 
-            dataGridView1.Rows[JpgUseIndexY].Cells["X"].Value = X.ToString(userStamp.XYDotPosition);
-            dataGridView1.Rows[JpgUseIndexY].Cells["Y"].Value = Y.ToString(userStamp.XYDotPosition);
+            dataGridView1.Rows[JpgUseIndexY].Cells["x"].Value = X.ToString(userStamp.XYDotPosition);
+            dataGridView1.Rows[JpgUseIndexY].Cells["y"].Value = Y.ToString(userStamp.XYDotPosition);
 
-            dataGridView1.Rows[JpgUseIndexY].Cells["Sx"].Value = sX.ToString(userStamp.XYDotPosition);
-            dataGridView1.Rows[JpgUseIndexY].Cells["Sy"].Value = sY.ToString(userStamp.XYDotPosition);
+            dataGridView1.Rows[JpgUseIndexY].Cells["sx"].Value = sX.ToString(userStamp.XYDotPosition);
+            dataGridView1.Rows[JpgUseIndexY].Cells["sy"].Value = sY.ToString(userStamp.XYDotPosition);
             // Only BYP rows take a Z height from jogging. Other commands keep their h value.
             if ((CMD == "BYP") || (CMD == "byp"))
             {
@@ -252,8 +252,8 @@ namespace SketchBookSan
         public void UpdateJogPositionC(string CMD, double X, double Y, double z)
         {
 
-            dataGridView1.Rows[JpgUseIndexY].Cells["X"].Value = X.ToString(userStamp.XYDotPosition);
-            dataGridView1.Rows[JpgUseIndexY].Cells["Y"].Value = Y.ToString(userStamp.XYDotPosition);
+            dataGridView1.Rows[JpgUseIndexY].Cells["x"].Value = X.ToString(userStamp.XYDotPosition);
+            dataGridView1.Rows[JpgUseIndexY].Cells["y"].Value = Y.ToString(userStamp.XYDotPosition);
 
             if ((CMD == "BYP") || (CMD == "byp"))
             {
@@ -269,8 +269,8 @@ namespace SketchBookSan
         public void UpdateJogPositionARC(string CMD, double x, double y, double z)
         {
 
-            dataGridView1.Rows[JpgUseIndexY].Cells["X"].Value = x.ToString(userStamp.XYDotPosition);
-            dataGridView1.Rows[JpgUseIndexY].Cells["Y"].Value = y.ToString(userStamp.XYDotPosition);
+            dataGridView1.Rows[JpgUseIndexY].Cells["x"].Value = x.ToString(userStamp.XYDotPosition);
+            dataGridView1.Rows[JpgUseIndexY].Cells["y"].Value = y.ToString(userStamp.XYDotPosition);
             if ((CMD == "BYP")|| (CMD == "byp"))
             {
                 dataGridView1.Rows[JpgUseIndexY].Cells["h"].Value = z.ToString(userStamp.XYDotPosition);

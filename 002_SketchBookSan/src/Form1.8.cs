@@ -559,7 +559,7 @@ namespace SketchBookSan
                             try
                             {
                                 
-                                double a = double.Parse(dataGridView1.Rows[indexY].Cells["A"].Value.ToString());
+                                double a = double.Parse(dataGridView1.Rows[indexY].Cells["a"].Value.ToString());
                             }
                             catch { }
                             userStamp.OrignTranse(indexY, userStamp.dt_Stamp);
@@ -645,8 +645,8 @@ namespace SketchBookSan
                 case "CIR":
                     // Lines and circles have no anchor offset, so the start point is simply their
                     // X and Y.
-                    dataGridView1.Rows[indexY].Cells["Sx"].Value = dataGridView1.Rows[indexY].Cells["X"].Value;
-                    dataGridView1.Rows[indexY].Cells["Sy"].Value = dataGridView1.Rows[indexY].Cells["Y"].Value;
+                    dataGridView1.Rows[indexY].Cells["Sx"].Value = dataGridView1.Rows[indexY].Cells["x"].Value;
+                    dataGridView1.Rows[indexY].Cells["Sy"].Value = dataGridView1.Rows[indexY].Cells["y"].Value;
 
                     break;
 

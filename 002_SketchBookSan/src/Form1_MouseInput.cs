@@ -51,8 +51,8 @@ namespace SketchBookSan
             {
                 case "BYP":
                 case "byp":
-                    dataGridView1.Rows[MouseStartStep].Cells["X"].Value = (MouseStartX + sXX).ToString(userStamp.XYDotPosition);
-                    dataGridView1.Rows[MouseStartStep].Cells["Y"].Value = (MouseStartY - sYY).ToString(userStamp.XYDotPosition);
+                    dataGridView1.Rows[MouseStartStep].Cells["x"].Value = (MouseStartX + sXX).ToString(userStamp.XYDotPosition);
+                    dataGridView1.Rows[MouseStartStep].Cells["y"].Value = (MouseStartY - sYY).ToString(userStamp.XYDotPosition);
                     break;
                 case "LINE":
                     objLine(sXX, sYY);
@@ -87,15 +87,15 @@ namespace SketchBookSan
             switch (foucusType)
             {
                 case UserStamp.FoucusType.XY:
-                    dataGridView1.Rows[MouseStartStep].Cells["X"].Value = (MouseStartX + X).ToString(userStamp.XYDotPosition);
-                    dataGridView1.Rows[MouseStartStep].Cells["Y"].Value = (MouseStartY - Y).ToString(userStamp.XYDotPosition);
+                    dataGridView1.Rows[MouseStartStep].Cells["x"].Value = (MouseStartX + X).ToString(userStamp.XYDotPosition);
+                    dataGridView1.Rows[MouseStartStep].Cells["y"].Value = (MouseStartY - Y).ToString(userStamp.XYDotPosition);
                     break;
                 case UserStamp.FoucusType.MN:
                     dataGridView1.Rows[MouseStartStep].Cells["m"].Value = (X).ToString(userStamp.XYDotPosition);
                     dataGridView1.Rows[MouseStartStep].Cells["n"].Value = (Y).ToString(userStamp.XYDotPosition);
                     break;
                 case UserStamp.FoucusType.WH:
-                    dataGridView1.Rows[MouseStartStep].Cells["W"].Value = (X).ToString(userStamp.XYDotPosition);
+                    dataGridView1.Rows[MouseStartStep].Cells["w"].Value = (X).ToString(userStamp.XYDotPosition);
                     dataGridView1.Rows[MouseStartStep].Cells["h"].Value = (Y).ToString(userStamp.XYDotPosition);
                     break;
             }

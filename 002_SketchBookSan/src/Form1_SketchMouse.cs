@@ -517,8 +517,8 @@ namespace SketchBookSan
                                     // The new position is written to the grid, not dt_Stamp. SSS
                                     // then applies the edited x cell the same way a manual edit
                                     // does.
-                                    dataGridView1.Rows[MouseStartStep].Cells["X"].Value = (StepStartPosX + AddX).ToString(userStamp.XYDotPosition);
-                                    dataGridView1.Rows[MouseStartStep].Cells["Y"].Value = (StepStartPosY + AddY).ToString(userStamp.XYDotPosition);
+                                    dataGridView1.Rows[MouseStartStep].Cells["x"].Value = (StepStartPosX + AddX).ToString(userStamp.XYDotPosition);
+                                    dataGridView1.Rows[MouseStartStep].Cells["y"].Value = (StepStartPosY + AddY).ToString(userStamp.XYDotPosition);
 
                                     SSS(dataGridView1, dataGridView1.Columns["X"].Index, MouseStartStep);
                                 }
@@ -621,8 +621,8 @@ namespace SketchBookSan
                     case "byp":
                         // Unlike the other types this adds mX to the press point and subtracts mY
                         // from it, instead of using an offset from the item origin.
-                        dataGridView1.Rows[MouseStartStep].Cells["X"].Value = (MouseStartX + mX).ToString(userStamp.XYDotPosition);
-                        dataGridView1.Rows[MouseStartStep].Cells["Y"].Value = (MouseStartY - mY).ToString(userStamp.XYDotPosition);
+                        dataGridView1.Rows[MouseStartStep].Cells["x"].Value = (MouseStartX + mX).ToString(userStamp.XYDotPosition);
+                        dataGridView1.Rows[MouseStartStep].Cells["y"].Value = (MouseStartY - mY).ToString(userStamp.XYDotPosition);
                         break;
 
                     case "LINE":
@@ -702,7 +702,7 @@ namespace SketchBookSan
                         }
 
                         dataGridView1.Rows[MouseStartStep].Cells["FH"].Value = wDataHH.ToString(userStamp.XYDotPosition);
-                        dataGridView1.Rows[MouseStartStep].Cells["W"].Value = "";
+                        dataGridView1.Rows[MouseStartStep].Cells["w"].Value = "";
                         dataGridView1.Rows[MouseStartStep].Cells["h"].Value = "";
                         break;
 
@@ -849,14 +849,14 @@ namespace SketchBookSan
                         // 0.
                         wInnnerData -= stamHI * (rstep + 1);
                         if (wInnnerData < 0) { wInnnerData = 0; } else { wInnnerData /= rstep; }
-                        dataGridView1.Rows[MouseStartStep].Cells["P"].Value = (wInnnerData).ToString(userStamp.XYDotPosition);
+                        dataGridView1.Rows[MouseStartStep].Cells["p"].Value = (wInnnerData).ToString(userStamp.XYDotPosition);
                     }
                     else
                     {
                         wInnnerData -= stamHI;
                         if (wInnnerData < 0) { wInnnerData = 0; }
                         Temp = wInnnerData / rstep;
-                        dataGridView1.Rows[MouseStartStep].Cells["P"].Value = Temp.ToString(userStamp.XYDotPosition);
+                        dataGridView1.Rows[MouseStartStep].Cells["p"].Value = Temp.ToString(userStamp.XYDotPosition);
                     }
                 }
                 else
@@ -869,20 +869,20 @@ namespace SketchBookSan
                     {
                         wInnnerData -= tFH * (rstep + 1);
                         if (wInnnerData < 0) { wInnnerData = 0; } else { wInnnerData /= rstep; }
-                        dataGridView1.Rows[MouseStartStep].Cells["P"].Value = (wInnnerData).ToString(userStamp.XYDotPosition);
+                        dataGridView1.Rows[MouseStartStep].Cells["p"].Value = (wInnnerData).ToString(userStamp.XYDotPosition);
                     }
                     else
                     {
                         wInnnerData -= tFH;
                         if (wInnnerData < 0) { wInnnerData = 0; }
                         Temp = wInnnerData / rstep;
-                        dataGridView1.Rows[MouseStartStep].Cells["P"].Value = Temp.ToString(userStamp.XYDotPosition);
+                        dataGridView1.Rows[MouseStartStep].Cells["p"].Value = Temp.ToString(userStamp.XYDotPosition);
                     }
                 }
             }
             // w/h act only as scratch values between ObjRect and this code, and are cleared once p
             // and FH have been updated.
-            dataGridView1.Rows[MouseStartStep].Cells["W"].Value = "";
+            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = "";
             dataGridView1.Rows[MouseStartStep].Cells["h"].Value = "";
         }
 

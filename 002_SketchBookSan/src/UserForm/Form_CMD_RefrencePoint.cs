@@ -33,7 +33,7 @@ namespace SketchBookSan.UserForm
         {
             for (int i = 0; i < LineEnable.Length && i < DT.Rows.Count; i++)
             {
-                if (LineEnable[i] && DT.Rows[i].Cells["Cmd"].Value.ToString() != "")
+                if (LineEnable[i] && DT.Rows[i].Cells["CMD"].Value.ToString() != "")
                 {
                     return i;
                 }

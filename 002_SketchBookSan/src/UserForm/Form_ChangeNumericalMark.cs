@@ -105,7 +105,7 @@ namespace SketchBookSan.UserForm
             {
                 if (LineEnable[i])
                 {
-                    if (DT.Rows[i].Cells["Cmd"].Value.ToString() != "")
+                    if (DT.Rows[i].Cells["CMD"].Value.ToString() != "")
                     {
                         TopNum = i;
                         break;

@@ -112,7 +112,7 @@ namespace SketchBookSan.UserForm
             textBox_Value.Text = T;
             LoadTextData = T;
             // CMD is taken from TopNum too, and it sets the byte limit in TextChanged.
-            CMD = DT.Rows[TopNum].Cells["Cmd"].Value.ToString();
+            CMD = DT.Rows[TopNum].Cells["CMD"].Value.ToString();
             switch (CMD)
             {
                 case "DM":
