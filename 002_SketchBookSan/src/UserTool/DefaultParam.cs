@@ -32,7 +32,7 @@ namespace SketchBookSan.UserTool
             "Reserve,0",
             "StampTime,10",
             "StampSpeed,100",
-            "Font,0,0,0,3000,0,3000,10000,3500,0,0,0,5000,0,5000",
+            "Font,0,0,0,3000,0,100000,100000,3500,0,0,0,5000,0,5000",
             "Reserve,0",
             "Month,1,2,3,4,5,6,7,8,9,X,Y,Z,D,A,B,C,D,E,F,G,H,J,K,L,M",
             "Year,0,1,2,3,4,5,6,7,8,9",
