@@ -1,10 +1,12 @@
 using System;
 using System.IO;
 using System.IO.Ports;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using SketchBookSan.Properties;
 using SketchBookSan.Stubs;
+using SketchBookSan.UserForm;
 using SketchBookSan.UserTool;
 using Xunit;
 
@@ -100,6 +102,55 @@ namespace SketchBookSan.Tests
             user.AtCmdFileReadStamp("1:FILE\\200.txt", User.ReadMessageTyrpe.Non);
             Assert.True(Tick(() => user.comicattionStatus[0] == User.ComicattionStatus.ReadFileEndErr));
             Assert.Equal("", user._readFileData);
+        }
+
+        // Edit -> Font -> Receive: "New folder..." names a PC folder, it is picked, and machine font 1 is read into it.
+        [Fact]
+        public void AFontReceivedIntoANewPcFolderLandsInThatFolder()
+        {
+            string name = "MyFont" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string folder = Path.Combine(Application.StartupPath, "Font", "Userfont", name);
+            string files = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "files");
+            // the new folder's name is typed and the closing message is answered, as a person would
+            var answer = new System.Windows.Forms.Timer { Interval = 50 };
+            answer.Tick += (o, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.Modal)
+                    {
+                        if (f is Form_setting_General g) g.TextBos_1 = name;
+                        f.DialogResult = DialogResult.OK;
+                        break;
+                    }
+            };
+            var main = new Form1();
+            var dialog = new Form_Font_DownLoad(main);
+            try
+            {
+                user.InfomationF_False();  // as Edit -> Font does before its window opens
+                Assert.True(Tick(() => user.comRevStatus[0] == User.ComRevStatus.Non));
+
+                answer.Start();
+                dialog.Show();
+                ((Button)dialog.Controls.Find("button_MakeFontFolder", true)[0]).PerformClick();
+                var pcList = (ComboBox)dialog.Controls.Find("comboBox_FontName", true)[0];
+                Assert.Contains(name, pcList.Items.Cast<string>());
+                pcList.SelectedItem = name;
+                ((Button)dialog.Controls.Find("button_OK", true)[0]).PerformClick();
+                Assert.Equal("1", dialog.ReadFontName);
+                user.start_recvFont(dialog.ReadFontName, dialog.SaveFontFolder);
+                Assert.True(Tick(() => File.Exists(Path.Combine(folder, "0x31.txt")) && File.Exists(Path.Combine(folder, "0x41.txt")), 300));
+                foreach (string glyph in new[] { "0x31.txt", "0x41.txt" })
+                    Assert.Equal(File.ReadAllText(Path.Combine(files, "0", "Font", "1", glyph)).Replace("\r\n", "\n"),
+                        File.ReadAllText(Path.Combine(folder, glyph)).Replace("\r\n", "\n"));
+            }
+            finally
+            {
+                answer.Dispose();
+                dialog.Dispose();
+                main.Dispose();
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
         }
     }
 }
