@@ -263,12 +263,14 @@ namespace SketchBookSan
                         {
                             str = Double.Parse(str).ToString();
                             dataGridView1.CurrentCell.Value = str;
+                            dataGridView1_CellEndEdit(dataGridView1, new DataGridViewCellEventArgs(ColumnIndex, dataGridView1.CurrentCell.RowIndex));
                         }
                         catch { }
                         break;
                     case "Texts":   // 文字列は全部OK
                         str = Clipboard.GetText();
                         dataGridView1.CurrentCell.Value = str;
+                        dataGridView1_CellEndEdit(dataGridView1, new DataGridViewCellEventArgs(ColumnIndex, dataGridView1.CurrentCell.RowIndex));
                         break;
                 }
             }
@@ -770,7 +772,7 @@ namespace SketchBookSan
                 string NewString = e.FormattedValue.ToString();
                 if (NewString == "")
                 {
-                    dgv.CancelEdit();   //22/10/05 B
+                    dgv.CancelEdit(); e.Cancel = true;   //22/10/05 B
                 }
                 else
                     switch (Cmd)
@@ -781,7 +783,7 @@ namespace SketchBookSan
                                 GetByteSubstr(NewString, 80, ref end);
                                 if (end)
                                 {
-                                    dgv.CancelEdit();
+                                    dgv.CancelEdit(); e.Cancel = true;
                                 }
                             }
                             break;
@@ -791,7 +793,7 @@ namespace SketchBookSan
                                 CheckHankakuOnly(NewString, 80, ref end, ref err);
                                 if (end || err)
                                 {
-                                    dgv.CancelEdit();
+                                    dgv.CancelEdit(); e.Cancel = true;
                                 }
                             }
                             break;
@@ -801,7 +803,7 @@ namespace SketchBookSan
                                 GetByteSubstr(NewString, 50, ref end);
                                 if (end)
                                 {
-                                    dgv.CancelEdit();
+                                    dgv.CancelEdit(); e.Cancel = true;
                                 }
                             }
                             break;

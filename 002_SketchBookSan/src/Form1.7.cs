@@ -914,13 +914,15 @@ namespace SketchBookSan
                     }
                     break;
                 case "saveAsToolStripMenuItem":
+                    StampFileSaveAS(true);
+                    break;
                 case "saveAsNewAToolStripMenuItem":
                     StampFileSaveAS();
                     break;
             }
 
             // The new-format dialog is shown here, after the switch, rather than inside its case;
-            // only this path records OpenStampFileName, which Save later reuses.
+            // this path and Save as record OpenStampFileName, which Save later reuses.
             if (tsmi.Name == "openNewFuncOToolStripMenuItem")
             {
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
@@ -940,7 +942,8 @@ namespace SketchBookSan
             // Runs for every menu item, including a cancelled dialog.
             UpdateStampView("def");
         }
-        private void StampFileSaveAS()
+        /// <param name="open">Save as: the saved file becomes the open one, which Save then writes.</param>
+        private void StampFileSaveAS(bool open = false)
         {
             saveFileDialog1.Filter = "Stamp File |*.STM";
             saveFileDialog1.DefaultExt = "STM";
@@ -970,6 +973,11 @@ namespace SketchBookSan
                 // remembered folder does not follow where the file was saved.
                 Properties.Settings.Default.FolderOS_StampFile = openFileDialog1.InitialDirectory;
                 Properties.Settings.Default.Save();
+                if (open)
+                {
+                    OpenStampFileName = saveFileDialog1.FileName;
+                    userStamp.StampFileName = Path.GetFileName(saveFileDialog1.FileName);
+                }
             }
         }
 

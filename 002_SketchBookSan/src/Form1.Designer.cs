@@ -611,7 +611,7 @@ namespace SketchBookSan
             this.copyLineToolStripMenuItem.MouseDown += new System.Windows.Forms.MouseEventHandler(this.deleteToolStripMenuItem_MouseDown);
             this.pastLineToolStripMenuItem.Name = "pastLineToolStripMenuItem";
             this.pastLineToolStripMenuItem.Text = "Paste line";
-            this.pastLineToolStripMenuItem.MouseDown += new System.Windows.Forms.MouseEventHandler(this.deleteToolStripMenuItem_MouseDown);
+            this.pastLineToolStripMenuItem.Click += new System.EventHandler(this.insertLineToolStripMenuItem_Click);
             this.cutToolStripMenuItem.Name = "cutToolStripMenuItem";
             this.cutToolStripMenuItem.Text = "Cut line";
             this.cutToolStripMenuItem.Click += new System.EventHandler(this.insertLineToolStripMenuItem_Click);

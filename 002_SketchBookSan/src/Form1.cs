@@ -586,8 +586,9 @@ namespace SketchBookSan
 
             dataGridView1.EditingControlShowing += dataGridView1_EditingControlShowing;
             // A header click: .NET raises CellMouseClick with RowIndex -1 (and ColumnHeaderMouseClick),
-            // Mono raises only ColumnHeaderMouseClick; so Mono alone routes it to the same handler.
-            if (Type.GetType("Mono.Runtime") != null) dataGridView1.ColumnHeaderMouseClick += dataGridView1_CellMouseClick;
+            // Mono raises only ColumnHeaderMouseClick; so Mono alone routes it to the same handler, once
+            // a cell is current (.NET has one as soon as the grid shows, Mono only after a cell click).
+            if (Type.GetType("Mono.Runtime") != null) dataGridView1.ColumnHeaderMouseClick += (s, e) => { if (dataGridView1.CurrentCell != null) dataGridView1_CellMouseClick(s, e); };
             // Owner-draw mode means the items are shown only through the DrawItem handler hooked
             // on the next line.
             toolStripComboBox_StampFileNo.ComboBox.DrawMode = DrawMode.OwnerDrawFixed;

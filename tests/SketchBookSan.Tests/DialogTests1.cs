@@ -164,5 +164,38 @@ namespace SketchBookSan.Tests
             Assert.Equal(12.0, double.Parse(f1.userStamp.dt_Stamp.Rows[0]["x"].ToString()));
             Assert.Equal(3.0, double.Parse(f1.userStamp.dt_Stamp.Rows[0]["y"].ToString()));
         }
+
+        [Fact]
+        public void TestRun_SolenoidSendsTheNumberTypedInTheBox()
+        {
+            Form1 f1 = F1.Value;
+            var f = new Form_Test(f1);
+            Ctl<NumericUpDown>(f, "numericUpDown_Sole").Text = "3";
+            Press(f, "button_Sole_Click");
+            Assert.Equal("03", f1.user.GetType().GetField("SoreONPoer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f1.user));
+        }
+
+        [Fact]
+        public void UserList_SavesTheRightsAsTheBoxesShowThem()
+        {
+            var s = SketchBookSan.Properties.Settings.Default;
+            object[] saved = { s.UserList, s.UserLevel, s.UserNumber, s.StartPasswors };
+            try
+            {
+                s.UserList = "";
+                var f = new Form_setting_UserList();
+                Press(f, "Form_setting_UserList_Load");
+                var users = Ctl<DataGridView>(f, "dataGridView_User");
+                users.Rows.Add("bob", "pw");
+                users.Rows.Add("ann", "pw", true, true);
+                Press(f, "button_OK_Click");
+                Assert.Equal("bob,pw,False,False\tann,pw,True,True", s.UserList);
+            }
+            finally
+            {
+                s.UserList = (string)saved[0]; s.UserLevel = (string)saved[1]; s.UserNumber = (int)saved[2]; s.StartPasswors = (bool)saved[3];
+                s.Save();
+            }
+        }
     }
 }

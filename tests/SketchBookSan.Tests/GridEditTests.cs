@@ -29,7 +29,22 @@ namespace SketchBookSan.Tests
 
         static void InsertLine(Form1 f)
         {
-            Call(f, "deleteToolStripMenuItem_MouseDown", Field(f, "insertLineToolStripMenuItem"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            RowMenu(f, "insertLineToolStripMenuItem");
+        }
+
+        // A row-menu item pressed: its mouse-down handler, as the menu raises it.
+        static void RowMenu(Form1 f, string item)
+        {
+            Call(f, "deleteToolStripMenuItem_MouseDown", Field(f, item), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        }
+
+        static Form1 WithRect()
+        {
+            var f = new Form1();
+            f.dataGridView1.CurrentCell = f.dataGridView1[2, 0];
+            using (Choose("button_Rect"))
+                InsertLine(f);
+            return f;
         }
 
         // Presses the named button of the command dialog once it is open.
@@ -85,6 +100,62 @@ namespace SketchBookSan.Tests
             Assert.Equal(inserted, t.Rows[0].ItemArray);
             Assert.Equal(inserted, t.Rows[1].ItemArray);
             Assert.Equal(rows, t.Rows.Count);
+        }
+
+        [Fact]
+        public void PasteLinePutsTheCopiedRowInPlaceAndKeepsTheTableLength()
+        {
+            Form1 f = WithRect();
+            int rows = f.userStamp.dt_Stamp.Rows.Count;
+            object[] copied = f.userStamp.dt_Stamp.Rows[0].ItemArray;
+            RowMenu(f, "copyLineToolStripMenuItem");
+            f.dataGridView1.CurrentCell = f.dataGridView1[2, 1];
+            for (int i = 0; i < 3; i++)
+                ((ToolStripItem)Field(f, "pastLineToolStripMenuItem")).PerformClick();
+            DataTable t = f.userStamp.dt_Stamp;
+            Assert.Equal(rows, t.Rows.Count);
+            for (int i = 0; i < 4; i++)
+                Assert.Equal(copied, t.Rows[i].ItemArray);
+        }
+
+        [Fact]
+        public void APastedNumberIsAppliedToTheRowAsATypedOneIs()
+        {
+            Form1 f = WithRect();
+            Clipboard.SetText("30");
+            f.dataGridView1.CurrentCell = f.dataGridView1["X", 0];
+            RowMenu(f, "pastToolStripMenuItem");
+            Assert.Contains("x30.000", f.userStamp.MakeSendStampData());
+        }
+
+        [Fact]
+        public void AnEmptyOrTooLongTextIsRefusedAndTheOldTextKept()
+        {
+            var f = new Form1();
+            DataRow r = f.userStamp.dt_Stamp.Rows[0];
+            r["Cmd"] = "TEXT";
+            r["Texts"] = "ABC";
+            DataGridView g = f.dataGridView1;
+            g.CurrentCell = g["Texts", 0];
+            foreach (string typed in new[] { "", new string('7', 60) })
+            {
+                g.BeginEdit(true);
+                g.EditingControl.Text = typed;
+                Assert.False(g.EndEdit());
+                g.CancelEdit();
+                Assert.Equal("ABC", r["Texts"]);
+            }
+        }
+
+        [Fact]
+        public void AHeaderClickBeforeAnyCellIsChosenDoesNothing()
+        {
+            var f = new Form1();
+            DataGridView g = f.dataGridView1;
+            g.CurrentCell = null;
+            var click = new DataGridViewCellMouseEventArgs(g.Columns["X"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { click });
+            Assert.Null(g.CurrentCell);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SketchBookSan.Properties;
 using Xunit;
@@ -9,9 +10,10 @@ namespace SketchBookSan.Tests
     public class SaveAsTests
     {
         [Fact]
-        public void FileSaveAs_WritesTheGridToTheFileChosenInTheSaveDialog()
+        public void FileSaveAs_WritesTheGridToTheFileChosenInTheSaveDialog_WhichSaveThenWrites()
         {
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".STM");
+            string opened = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".STM");
             string folder = Settings.Default.FolderOS_StampFile;
             // the save dialog is answered as a person would: a file name, then Save
             var answer = new Timer { Interval = 100 };
@@ -30,15 +32,24 @@ namespace SketchBookSan.Tests
                     main.ColumListUpdatet();
                     main.userStamp.dt_Stamp.Rows[0]["Cmd"] = "TEXT";
                     main.userStamp.dt_Stamp.Rows[0]["Texts"] = "SAVEAS";
+                    // a file is open, as File > Open leaves it
+                    File.WriteAllText(opened, "");
+                    typeof(Form1).GetField("OpenStampFileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, opened);
                     answer.Start();
                     var file = (ToolStripMenuItem)main.MainMenuStrip.Items["faileFToolStripMenuItem"];
                     file.DropDownItems["saveAsToolStripMenuItem"].PerformClick();
                     Assert.Contains("SAVEAS", File.ReadAllText(path));
+
+                    main.userStamp.dt_Stamp.Rows[0]["Texts"] = "SAVED";
+                    file.DropDownItems["saveSToolStripMenuItem"].PerformClick();
+                    Assert.Contains("SAVED", File.ReadAllText(path));
+                    Assert.Equal("", File.ReadAllText(opened));
                 }
                 finally
                 {
                     answer.Dispose();
                     File.Delete(path);
+                    File.Delete(opened);
                     Settings.Default.FolderOS_StampFile = folder;
                     Settings.Default.Save();
                 }

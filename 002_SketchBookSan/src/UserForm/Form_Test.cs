@@ -34,7 +34,12 @@ namespace SketchBookSan.UserForm
         private void button_LedEnd_Click(object sender, EventArgs e) { f1.user.Set_LedTESTEnd(); }
         private void button_IoOut_Click(object sender, EventArgs e) { f1.user.Set_IoOutTEST(); }
         private void button_IoEnd_Click(object sender, EventArgs e) { f1.user.End(); }
-        private void button_Sole_Click(object sender, EventArgs e) { f1.user.At_CmdSetSoleON((int)numericUpDown_Sole.Value); }
+        private void button_Sole_Click(object sender, EventArgs e)
+        {
+            // The typed text is taken into Value first: Mono can leave the first typed number unparsed.
+            if (decimal.TryParse(numericUpDown_Sole.Text, out decimal typed)) numericUpDown_Sole.Value = Math.Max(numericUpDown_Sole.Minimum, Math.Min(numericUpDown_Sole.Maximum, typed));
+            f1.user.At_CmdSetSoleON((int)numericUpDown_Sole.Value);
+        }
         private void button_Home_Click(object sender, EventArgs e) { f1.user.At_CmdSetHome(); }
 
         private void button_Close_Click(object sender, EventArgs e)

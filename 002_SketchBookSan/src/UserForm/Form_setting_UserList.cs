@@ -45,8 +45,8 @@ namespace SketchBookSan.UserForm
             foreach (DataGridViewRow r in dataGridView_User.Rows)
             {
                 if (r.IsNewRow) continue;
-                string field = (r.Cells[2].Value is bool && !(bool)r.Cells[2].Value) ? "False" : "True";
-                string marking = (r.Cells[3].Value is bool && !(bool)r.Cells[3].Value) ? "False" : "True";
+                string field = (r.Cells[2].Value is bool && (bool)r.Cells[2].Value) ? "True" : "False";
+                string marking = (r.Cells[3].Value is bool && (bool)r.Cells[3].Value) ? "True" : "False";
                 list += ((n == 0) ? "" : "\t") + r.Cells[0].Value + "," + r.Cells[1].Value + "," + field + "," + marking;
                 if (r.Index == cur)
                 {
