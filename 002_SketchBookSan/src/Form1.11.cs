@@ -236,7 +236,8 @@ namespace SketchBookSan
         /// Pastes clipboard text into the current cell. Numeric columns accept only text that
         /// Double.Parse reads. That text is stored in its re-formatted form, for example "+1.50"
         /// becomes "1.5". If parsing fails, the cell is left unchanged. Texts takes the clipboard
-        /// as is. Paste is ignored in every other column.
+        /// as is. Paste is ignored in every other column. A pasted value then gets the update a typed
+        /// one gets (dataGridView1_CellEndEdit).
         /// </summary>
         void Datagrid1Pase()
         {

@@ -172,7 +172,7 @@ namespace SketchBookSan.Tests
             var f = new Form_Test(f1);
             Ctl<NumericUpDown>(f, "numericUpDown_Sole").Text = "3";
             Press(f, "button_Sole_Click");
-            Assert.Equal("03", f1.user.GetType().GetField("SoreONPoer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f1.user));
+            Assert.Equal("03", Ctl<string>(f1.user, "SoreONPoer"));
         }
 
         [Fact]
