@@ -263,9 +263,6 @@ namespace SketchBookSan
                                     this.Datagrid1Pase();
                                     break;
                             }
-
-                            UpdateStampView("def");
-                            SetUndoDatable();
                             return;
                         }
 

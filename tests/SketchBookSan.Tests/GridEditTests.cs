@@ -122,10 +122,13 @@ namespace SketchBookSan.Tests
         public void APastedNumberIsAppliedToTheRowAsATypedOneIs()
         {
             Form1 f = WithRect();
+            object x = f.userStamp.dt_Stamp.Rows[0]["X"];
             Clipboard.SetText("30");
             f.dataGridView1.CurrentCell = f.dataGridView1["X", 0];
             RowMenu(f, "pastToolStripMenuItem");
             Assert.Contains("x30.000", f.userStamp.MakeSendStampData());
+            Call(f, "Undo");
+            Assert.Equal(x, f.userStamp.dt_Stamp.Rows[0]["X"]);
         }
 
         [Fact]
