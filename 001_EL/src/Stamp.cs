@@ -306,7 +306,10 @@ namespace EL
                                 //枠の設定
                                 if (初回)
                                 {
-                                    startPoint = bezier.Point1;
+                                    double sx = Ax1;
+                                    double sy = Ay1;
+                                    CoordinatesRotation(angle, ref sx, ref sy, offsetX, offsetY);
+                                    startPoint = new Point(sx, sy);
                                     初回 = false;
                                 }
 
