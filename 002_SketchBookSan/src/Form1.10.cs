@@ -559,7 +559,7 @@ namespace SketchBookSan
                             break;
                         case UserTool.UserStamp.FoucusType.Wide://右中
                             c_xx = LX;
-                            c_yy = 0 - ih;
+                            c_yy = 0 - 0.5 * ih;
                             C_xx = 0.0; //oox,ooy
                             try { C_xx = c_xx * System.Math.Cos(2 * System.Math.PI * (ii) / 360) - c_yy * System.Math.Sin(2 * System.Math.PI * ii / 360); }
                             catch { };
@@ -571,8 +571,8 @@ namespace SketchBookSan
                             LY = 2 * LY;
                             dataGridView1.Rows[MouseStartStep].Cells["Sx"].Value = X_X;
                             dataGridView1.Rows[MouseStartStep].Cells["Sy"].Value = Y_Y;
-                            dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LY;
-                            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = LY;
+                            dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LX;
+                            dataGridView1.Rows[MouseStartStep].Cells["w"].Value = LX;
                             break;
                         case UserTool.UserStamp.FoucusType.Zoom:  //右中
                             // Only LY is doubled here. LX already spans the full width, measured
