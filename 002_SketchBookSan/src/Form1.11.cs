@@ -932,8 +932,9 @@ namespace SketchBookSan
             }
         }
         /// <summary>
-        /// Moves to the next slot and records the current table there. When the pointer reaches an
-        /// edge, that edge is pushed one slot ahead, which drops the oldest snapshot. Rows are
+        /// Moves to the next slot and records the current table there. When the pointer reaches
+        /// UndoEge, that edge is pushed one slot ahead, which drops the oldest snapshot. RedoEge is
+        /// set to the slot after the new one. Rows are
         /// copied cell by cell into a table that has the dt_Stamp columns. Any new change disables
         /// Redo.
         /// </summary>
@@ -947,9 +948,8 @@ namespace SketchBookSan
                 UndoEge++;
                 if (UndoTabmeMax <= UndoEge) { UndoEge = 0; }
             }
-            if (UndoTablePoint == RedoEge)
             {
-                RedoEge++;
+                RedoEge = UndoTablePoint + 1;
                 if (UndoTabmeMax <= RedoEge) { RedoEge = 0; }
             }
             userStamp.MakeColumn_dt_stamp(ref UndoTable[UndoTablePoint]);
