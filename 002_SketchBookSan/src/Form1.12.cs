@@ -311,7 +311,14 @@ namespace SketchBookSan
             // RunAs with the default UseShellExecute of .NET Framework brings up the elevation
             // prompt.
             processStartInfo.Verb = "RunAs";
-            startInfo = Process.Start(processStartInfo);
+            try
+            {
+                startInfo = Process.Start(processStartInfo);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                return (false);
+            }
             // This blocks the UI thread until the install finishes. The method returns true
             // whatever pnputil's exit code is.
             startInfo.WaitForExit();
