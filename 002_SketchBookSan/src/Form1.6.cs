@@ -97,7 +97,7 @@ namespace SketchBookSan
                     int buj = 0;
                     for (int i = 0; i < userStamp.dt_Stamp.Rows.Count; i++)
                     {
-                        if (userStamp.dt_Stamp.Rows[i]["Cmd"] == "")
+                        if (userStamp.dt_Stamp.Rows[i]["Cmd"].ToString() == "")
                         {
                             buj = i;
                             break;
@@ -463,6 +463,8 @@ namespace SketchBookSan
         private void SendStampData(User.SenfFileComandMessageType Mess)
         {
             StampFileSendFunctionAssy(user.StampFileNo);
+            user.MB3StampFileList[0, 0] = user.MB3StampFileList[user.StampFileNo, 0];
+            user.MB3StampFileList[0, 1] = user.MB3StampFileList[user.StampFileNo, 1];
             user.StampFileNo_Download = "000";
             user.StampFileNo = 0;
             toolStripComboBox_StampFileNo.SelectedIndex = 0;
@@ -884,12 +886,14 @@ namespace SketchBookSan
 
 
 
+                        bool csvFormMade = false;
                         if (user.ComimucationCheck())
                         {
                             var st = user.mbInfomation.STA;
                             if ((st == "r" || st == "R" || st == "T" || st == "t"))
                             {
                                 form_CsvSTamp = new UserForm.Form_CsvSTamp(this);
+                                csvFormMade = true;
 
                                 GetDaialogPosition("CSV", out int xx, out int yy, out int hh, out int ww);
                                 form_CsvSTamp.Left = xx;
@@ -928,6 +932,14 @@ namespace SketchBookSan
                             }
                         }
 
+                        if (!csvFormMade)
+                        {
+                            dataGridView1.ReadOnly = false;
+                            dataGridView1.AllowUserToAddRows = true;
+                            dataGridView1.AllowUserToDeleteRows = true;
+                            runType = RunType.Nomal;
+                            FormCSVOpendF = false;
+                        }
                         SetUserLevelDatagrid();
                     }
 
