@@ -587,6 +587,7 @@ namespace SketchBookSan
             userStamp.MakeNew(dataGridView1);
             initUndoTable();
             userStamp.StampFileName = "";
+            OpenStampFileName = "";
             OldFile0 = "";
             PicM();
         }

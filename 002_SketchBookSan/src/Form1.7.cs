@@ -129,7 +129,7 @@ namespace SketchBookSan
 
                 // 計測を開始
                 sw.Start();
-                PicMTT();
+                Invoke(new Action(PicMTT));
 
                 // 計測を終了
                 sw.Stop();
@@ -250,8 +250,7 @@ namespace SketchBookSan
             if (selectedPictureBox.Height <= 0) { return; }
             if (selectedPictureBox.Width == 0) { return; }
             // Re-entry guard. A second call while a draw is in progress returns at once, and every
-            // exit path below clears the flag, except the early return when the bitmap cannot be
-            // created, which leaves it set.
+            // exit path below clears the flag.
             if (PictWorkingF == true) { return; }
             PictWorkingF = true;
 
@@ -275,6 +274,7 @@ namespace SketchBookSan
             }
             catch (Exception exe)
             {
+                PictWorkingF = false;
                 MessageBox.Show("例外エラーは拾えているよ" + exe.ToString());
                 return;
             }
@@ -838,6 +838,7 @@ namespace SketchBookSan
             {
                 case "newFileNToolStripMenuItem":
                     userStamp.MakeNew(dataGridView1);
+                    OpenStampFileName = "";
                     toolStripComboBox_StampFileNo.SelectedIndex = 0;
                     break;
                 case "openOToolStripMenuItem":
@@ -863,12 +864,13 @@ namespace SketchBookSan
                             openFileDialog1.InitialDirectory = Directory.GetCurrentDirectory() + @"\StampFile";
                         }
                     }
-                    // The old-format path never sets OpenStampFileName, so a later Save still goes
-                    // to Save As.
+                    // The old-format path clears OpenStampFileName, so a later Save goes to Save
+                    // As.
                     if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         System.Windows.Forms.MessageBox.Show("2024/7/04");
                         ObjCount = 0;
+                        OpenStampFileName = "";
                         textBox_StampProgram.Text = StampFoleReadFuncOLD(openFileDialog1.FileName);
                         PrgFileHistroy.AddFileHistory(openFileDialog1.FileName);
                         UpdateLoadFileHistory();
