@@ -111,10 +111,11 @@ namespace SketchBookSan
                     dataGridView1.Rows[IndexY].Cells["Y"].Value = Y.ToString(userStamp.XYDotPosition);
                     // A Y edit on a text row moves that line, so every text pitch is recomputed
                     // from the new positions.
-                    if (dataGridView1.Rows[IndexY].Cells["Cmd"].Value == "TEXT")
+                    if ((dataGridView1.Rows[IndexY].Cells["Cmd"].Value as String) == "TEXT")
                     {
                         int[] IndexList = new int[1];
                         IndexList[0] = IndexY;
+                        userStamp.OrignTranse(IndexY, userStamp.dt_Stamp);
                         VerticalPitchSetY();
                     }
                     break;
@@ -122,7 +123,7 @@ namespace SketchBookSan
                 case "VP":
                     // VP is meaningful only on TEXT rows. Typing a pitch moves just this row to
                     // sit that far below the line above it. Parse failures are ignored.
-                    if (dataGridView1.Rows[IndexY].Cells["Cmd"].Value == "TEXT")
+                    if ((dataGridView1.Rows[IndexY].Cells["Cmd"].Value as String) == "TEXT")
                     {
                         try
                         {
@@ -479,6 +480,7 @@ namespace SketchBookSan
                             // runs first. Its result is written through OrignTranse before the
                             // width is measured again.
                             double Ly1 = double.Parse(dataGridView1.Rows[indexY].Cells["Ly"].Value.ToString());
+                            double Lx1 = double.Parse(dataGridView1.Rows[indexY].Cells["Lx"].Value.ToString());
                             UpdateStampView("def");
                             double Ly0 = double.Parse(dataGridView1.Rows[indexY].Cells["Ly"].Value.ToString());
                             double DefLy = Ly1 - Ly0;
@@ -517,7 +519,6 @@ namespace SketchBookSan
                             userStamp.OrignTranse(indexY, userStamp.dt_Stamp);
 
                             //===================
-                            double Lx1 = double.Parse(dataGridView1.Rows[indexY].Cells["Lx"].Value.ToString());
                             // A second redraw here picks up the width after the height correction
                             // has been applied.
                             UpdateStampView("def");
