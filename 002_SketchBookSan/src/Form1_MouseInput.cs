@@ -498,9 +498,15 @@ namespace SketchBookSan
                             break;
                     }
 
-                    // This insert does not remove a trailing row, so the table grows by one,
-                    // unlike the paste below.
+                    // Only pastes when the last slot is empty. That slot is removed after the
+                    // insert so the table length stays at StampMax, as in the paste below.
+                    if (userStamp.dt_Stamp.Rows[UserStamp.StampMax - 1]["Cmd"].ToString() != "")
+                    {
+                        MessageBox.Show(Resources.Message_145, "Err", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        return;
+                    }
                     userStamp.dt_Stamp.Rows.InsertAt(insertDR, dgv1_line);
+                    userStamp.dt_Stamp.Rows.RemoveAt(userStamp.dt_Stamp.Rows.Count - 1);
                     userStamp.FoucusStep = dgv1_line;
 
                     UpdateStampView("def");
