@@ -690,10 +690,12 @@ namespace SketchBookSan
 
             double _Radius = 0;
 
-            calcCircleOf2Point(userStamp.CirX[0], userStamp.CirY[0],
+            // Three points on one line give no circle, and nothing is written.
+            if (calcCircleOf2Point(userStamp.CirX[0], userStamp.CirY[0],
                 userStamp.CirX[1], userStamp.CirY[1],
                 userStamp.CirX[2], userStamp.CirY[2],
-                ref _cenX, ref _cenY, ref _Radius);
+                ref _cenX, ref _cenY, ref _Radius) != 0)
+                return;
             // The fit runs even with no arc row chosen; a negative step means nothing is written.
             if (MouseArcStartStep < 0)
                 return;

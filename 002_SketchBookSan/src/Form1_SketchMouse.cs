@@ -417,10 +417,9 @@ namespace SketchBookSan
             double R1, R2, R3;
             double stat = -1;
 
-            // The guard only keeps the two divisions from being zero-by-zero in the usual cases.
-            // Collinear points with all differences non-zero still pass, and then the divisor can
-            // be 0.
-            if (((x12 != 0) && (y13 != 0)) || ((y12 != 0) && (x13 != 0)))
+            // The guard keeps the divisions from being zero, including when the three points lie
+            // on one straight line.
+            if ((((x12 != 0) && (y13 != 0)) || ((y12 != 0) && (x13 != 0))) && ((x12 * y13 - y12 * x13) != 0))
             {
                 X = x1 + (y13 * (x12 * x12 + y12 * y12) - y12 * (x13 * x13 + y13 * y13)) / (x12 * y13 - y12 * x13) / 2.0;
 
@@ -619,10 +618,10 @@ namespace SketchBookSan
                 {
                     case "BYP":
                     case "byp":
-                        // Unlike the other types this adds mX to the press point and subtracts mY
-                        // from it, instead of using an offset from the item origin.
-                        dataGridView1.Rows[MouseStartStep].Cells["x"].Value = (MouseStartX + mX).ToString(userStamp.XYDotPosition);
-                        dataGridView1.Rows[MouseStartStep].Cells["y"].Value = (MouseStartY - mY).ToString(userStamp.XYDotPosition);
+                        // Unlike the other types this moves the item by the mouse offset from the
+                        // press point, instead of using an offset from the item origin.
+                        dataGridView1.Rows[MouseStartStep].Cells["x"].Value = (StepStartPosX + (mX - MouseStartX)).ToString(userStamp.XYDotPosition);
+                        dataGridView1.Rows[MouseStartStep].Cells["y"].Value = (StepStartPosY + (mY - MouseStartY)).ToString(userStamp.XYDotPosition);
                         break;
 
                     case "LINE":
@@ -776,6 +775,9 @@ namespace SketchBookSan
             {
                 tFH = 0;
             }
+            // The drawn width Lx is p * gaps + the glyph widths, so the glyph widths are Lx - p * gaps.
+            double tLx = 0;
+            try { tLx = double.Parse(userStamp.dt_Stamp.Rows[MouseStartStep]["Lx"].ToString()); } catch { tLx = 0; }
 
             string tDataP = "";
 
@@ -843,11 +845,10 @@ namespace SketchBookSan
                     dataGridView1.Rows[MouseStartStep].Cells["FH"].Value = wInnnerData2.ToString(userStamp.XYDotPosition);
                     if (tFP == "True")
                     {
-                        // This is the reverse of the width above. With FP, every character's width
-                        // is taken away before dividing by the gaps: 10 - 4*... gives 0 or more.
-                        // Without FP only one width is taken away. Negative results are clamped to
-                        // 0.
-                        wInnnerData -= stamHI * (rstep + 1);
+                        // FP is the proportional font. The drawn width Lx is p * gaps plus every
+                        // glyph's own width, so the glyph widths (Lx - p * gaps) are taken away
+                        // before dividing by the gaps. Negative results are clamped to 0.
+                        wInnnerData -= tLx - tP * rstep;
                         if (wInnnerData < 0) { wInnnerData = 0; } else { wInnnerData /= rstep; }
                         dataGridView1.Rows[MouseStartStep].Cells["p"].Value = (wInnnerData).ToString(userStamp.XYDotPosition);
                     }
@@ -867,7 +868,7 @@ namespace SketchBookSan
                     dataGridView1.Rows[MouseStartStep].Cells["FH"].Value = AA.ToString(userStamp.XYDotPosition);
                     if (tFP == "True")
                     {
-                        wInnnerData -= tFH * (rstep + 1);
+                        wInnnerData -= tLx - tP * rstep;
                         if (wInnnerData < 0) { wInnnerData = 0; } else { wInnnerData /= rstep; }
                         dataGridView1.Rows[MouseStartStep].Cells["p"].Value = (wInnnerData).ToString(userStamp.XYDotPosition);
                     }
