@@ -757,20 +757,21 @@ namespace SketchBookSan.UserForm
             if (!this.LinkONFlag)
             {
                 this.toolStripButton_Link.Image = Resources.icon13_WH_02;
-                this.toolStripDropDownButton_Font.Visible = false;
-                this.toolStripButton_Logo.Visible = false;
+                this.toolStripDropDownButton_Font.Visible = true;
+                this.toolStripButton_Logo.Visible = true;
                 this.toolStripComboBox_DM.Visible = false;
-                this.toolStripDropDownButton_QR_Quality.Visible = true;
+                this.toolStripDropDownButton_QR_Quality.Visible = false;
                 this.toolStripDropDownButton1.Enabled = true;
                 this.toolStripDropDownButton_Serial0.Enabled = true;
+                this.toolStripButton_Insert.Enabled = true;
             }
             else
             {
                 this.toolStripButton_Link.Image = Resources.icon13_BR_02;
-                this.toolStripDropDownButton_Font.Visible = false;
-                this.toolStripButton_Logo.Visible = false;
+                this.toolStripDropDownButton_Font.Visible = true;
+                this.toolStripButton_Logo.Visible = true;
                 this.toolStripComboBox_DM.Visible = false;
-                this.toolStripDropDownButton_QR_Quality.Visible = true;
+                this.toolStripDropDownButton_QR_Quality.Visible = false;
                 this.toolStripDropDownButton1.Enabled = false;
                 this.toolStripDropDownButton_Serial0.Enabled = false;
                 this.toolStripButton_Insert.Enabled = false;
@@ -824,6 +825,7 @@ namespace SketchBookSan.UserForm
                 this.toolStripButton_Link.Image = Resources.icon13_WH_02;
                 this.toolStripDropDownButton1.Enabled = true;
                 this.toolStripDropDownButton_Serial0.Enabled = true;
+                this.toolStripButton_Insert.Enabled = true;
                 this.radioButton_PitchF.Visible = false;
                 this.radioButton_PropoFont.Visible = false;
                 this.toolStripDropDownButton_Font.Visible = false;
@@ -1250,23 +1252,23 @@ namespace SketchBookSan.UserForm
                         // blank first item of each link combo box. Index n then maps to the nth
                         // linked entry.
                         string[] DecodeLink = ("," + this.f1.userStamp.Barcode2D_Link_TextList).Split(new char[] { ',' });
-                        if (this.comboBox_Link1.Text != "")
+                        if (this.comboBox_Link1.Text != "" && comboBox_Link1.SelectedIndex != -1)
                         {
                             text = text + DecodeLink[comboBox_Link1.SelectedIndex];
                         }
-                        if (this.comboBox_Link2.Text != "")
+                        if (this.comboBox_Link2.Text != "" && comboBox_Link2.SelectedIndex != -1)
                         {
                             text = text + DecodeLink[comboBox_Link2.SelectedIndex];
                         }
-                        if (this.comboBox_Link3.Text != "")
+                        if (this.comboBox_Link3.Text != "" && comboBox_Link3.SelectedIndex != -1)
                         {
                             text = text + DecodeLink[comboBox_Link3.SelectedIndex];
                         }
-                        if (this.comboBox_Link4.Text != "")
+                        if (this.comboBox_Link4.Text != "" && comboBox_Link4.SelectedIndex != -1)
                         {
                             text = text + DecodeLink[comboBox_Link4.SelectedIndex];
                         }
-                        if (this.comboBox_Link5.Text != "")
+                        if (this.comboBox_Link5.Text != "" && comboBox_Link5.SelectedIndex != -1)
                         {
                             text = text + DecodeLink[comboBox_Link5.SelectedIndex];
                         }
