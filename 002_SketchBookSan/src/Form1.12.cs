@@ -753,7 +753,7 @@ namespace SketchBookSan
             }
             for (int index = 0; index < rows; index++)
             {
-                if (y[index] != -1)
+                if (y[index] != -1 && y[index] < userStamp.dt_Stamp.Rows.Count)
                 {
 
                     // Rows with an empty Cmd are placeholder rows and are left unchanged.

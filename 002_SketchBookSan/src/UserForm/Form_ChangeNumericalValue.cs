@@ -269,13 +269,14 @@ namespace SketchBookSan.UserForm
             dOffsetx = new double[c];
             dOffsety = new double[c];
             // Each offset is the row's x minus its Sx (or y minus Sy). For example, x 12.5 and Sx
-            // 10.0 give 2.5. Text that won't parse counts as 0. Slots at -1 and rows with an empty
-            // Cmd keep offset 0. The offset arrays line up with Y index for index.
+            // 10.0 give 2.5. Text that won't parse counts as 0. Slots at -1, indexes past the
+            // dt_Stamp rows and rows with an empty Cmd keep offset 0. The offset arrays line up
+            // with Y index for index.
             for (int i = 0; i < Y.Length; i++)
             {
                 double sdx = 0.0F, sdy = 0.0;
                 double dx = 0.0, dy = 0.0;
-                if (Y[i] != -1 && f1.userStamp.dt_Stamp.Rows[Y[i]]["Cmd"].ToString() != "")
+                if (Y[i] != -1 && Y[i] < f1.userStamp.dt_Stamp.Rows.Count && f1.userStamp.dt_Stamp.Rows[Y[i]]["Cmd"].ToString() != "")
                 {
                     string sx = f1.userStamp.dt_Stamp.Rows[Y[i]]["Sx"].ToString();
                     string sy = f1.userStamp.dt_Stamp.Rows[Y[i]]["Sy"].ToString();
