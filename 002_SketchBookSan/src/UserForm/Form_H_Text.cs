@@ -260,13 +260,16 @@ namespace SketchBookSan.UserForm
                         vN = vN % 360;
 
                         textBox_Angle.Text = f1.userStamp.MakePositionData(vN);
-                        // For ARC lines the stepped angle goes to the Sa column, while typed
-                        // angles in CheckTextBoxPojitonNum go to a.
+                        // The stepped angle goes to column a, as typed angles in
+                        // CheckTextBoxPojitonNum do, and is stored only in edit mode. For ARC
+                        // lines SSS then works out the start angle Sa from a.
+                        if (lineMode == UserStamp.LineMode.Edit)
                         switch (f1.userStamp.dt_Stamp.Rows[IndexY]["Cmd"] as string)
                         {
                             case "ARC":
                             case "arc":
-                                f1.userStamp.dt_Stamp.Rows[IndexY]["Sa"] = textBox_Angle.Text;
+                                f1.userStamp.dt_Stamp.Rows[IndexY]["a"] = textBox_Angle.Text;
+                                f1.SSS(f1.dataGridView1, f1.dataGridView1.Columns["A"].Index, IndexY);
                                 break;
                             default:
                                 f1.userStamp.dt_Stamp.Rows[IndexY]["a"] = textBox_Angle.Text;
@@ -285,11 +288,13 @@ namespace SketchBookSan.UserForm
                         vN = vN % 360;
 
                         textBox_Angle.Text = f1.userStamp.MakePositionData(vN);
+                        if (lineMode == UserStamp.LineMode.Edit)
                         switch (f1.userStamp.dt_Stamp.Rows[IndexY]["Cmd"] as string)
                         {
                             case "ARC":
                             case "arc":
-                                f1.userStamp.dt_Stamp.Rows[IndexY]["Sa"] = textBox_Angle.Text;
+                                f1.userStamp.dt_Stamp.Rows[IndexY]["a"] = textBox_Angle.Text;
+                                f1.SSS(f1.dataGridView1, f1.dataGridView1.Columns["A"].Index, IndexY);
                                 break;
                             default:
                                 f1.userStamp.dt_Stamp.Rows[IndexY]["a"] = textBox_Angle.Text;
