@@ -309,6 +309,10 @@ namespace SketchBookSan.UserForm
             // Line 1 holds the switch flags; fields 8, 9 and 10 are foot switch, barcode and head
             // button, each compared against "E" on load.
             _Name = paraLine[1].Split(new char[] { ',' });
+            if (_Name.Length < 12)
+            {
+                _Name = _Name.Concat(Enumerable.Repeat("", 12 - _Name.Length)).ToArray();
+            }
 
             MbParam_Sw_Foot = _Name[8];
             MbParam_Sw_BarCord = _Name[9];
