@@ -234,8 +234,15 @@ namespace SketchBookSan.UserForm
 						this.label_SolenoidOdd.Text = "";
 					}
 
-					uint num = uint.Parse(array[4], System.Globalization.NumberStyles.HexNumber);
-					this.label_solenoido.Text = num.ToString();
+					try
+					{
+						uint num = uint.Parse(array[4], System.Globalization.NumberStyles.HexNumber);
+						this.label_solenoido.Text = num.ToString();
+					}
+					catch
+					{
+						this.label_solenoido.Text = "";
+					}
 					// The counter decrements once per reply. When it reaches 0, operator edits
 					// stop being overwritten.
 					if (this.SettingDataUpdateEnable != 0)
