@@ -93,6 +93,7 @@ namespace SketchBookSan.UserForm
                     catch
                     {
                         textBox_Speed.Text = "1";
+                        dSpeed = 1000;
 
                     }
                     if (iMaxSpeed < dSpeed) dSpeed = iMaxSpeed;
@@ -108,6 +109,7 @@ namespace SketchBookSan.UserForm
                     catch
                     {
                         textBox_Speed.Text = "0.4";
+                        dSpeed = 400;
                     }
                     if (iMaxSpeed / 25.4 < dSpeed) dSpeed = iMaxSpeed / 25.4;
                     textBox_Speed.Text = (dSpeed / 1000).ToString("0.00");
@@ -286,7 +288,9 @@ namespace SketchBookSan.UserForm
             string strPitch;
             // Pitch is sent in thousandths, so "1.00" becomes 1000. The cast truncates any finer
             // digits.
-            int pitch = (int)(double.Parse(textBox_Pitch.Text) * 1000);
+            double dPitch;
+            if (!double.TryParse(textBox_Pitch.Text, out dPitch)) return;
+            int pitch = (int)(dPitch * 1000);
             strPitch = pitch.ToString();
 
             // The case labels must match the designer Name of each button. The UP and zUp buttons
@@ -438,6 +442,7 @@ namespace SketchBookSan.UserForm
                     // without pressing Enter sends no move.
                     if (charKeyBuf == 0x0D)
                     {
+                        charKeyBuf = '\0';
                         double dX1 = 0;
                         double dY0 = 0;
                         bool parseError = false;
