@@ -252,6 +252,12 @@ namespace SketchBookSan.UserForm
                         int e2 = process.ExitCode;
                         process.Close();
 
+                        if (stdOut.Contains("Err") || e2 != 0)
+                        {
+                            dounLoadState = DounLoadState.Ready;
+                            ShowDownloadErr(stdOut);
+                            break;
+                        }
                         dounLoadState = DounLoadState.Program;
                     }
 
@@ -346,7 +352,7 @@ namespace SketchBookSan.UserForm
                 case DounLoadState.Verify:
                     filename = @"Programmer\STM32_Programmer_CLI";
                     // Verifies and sets the read protection option byte to 0xbb; success is
-                    // reported whenever the output ends, no matter what it contains.
+                    // reported only if the output has no "Err" and the exit code is zero.
                     arg1 = "-c port=usb1  " + " -v -ob rdp=0xbb ";
                     arg = filename + " " + arg1;
 
@@ -363,6 +369,7 @@ namespace SketchBookSan.UserForm
                     process = Process.Start(processStartInfo);
 
                     this.Text = "Verifying";
+                    stdOut = "";
 
                     dounLoadState = DounLoadState.VerifyDone;
 
@@ -370,7 +377,7 @@ namespace SketchBookSan.UserForm
 
                 case DounLoadState.VerifyDone:
                     pBuff = process.StandardOutput.ReadLine();
-                    stdOut += pBuff;
+                    stdOut += pBuff + "\r\n";
 
                     if (pBuff == null)
                     {
@@ -379,6 +386,12 @@ namespace SketchBookSan.UserForm
 
                         dounLoadState = DounLoadState.Ready;
                         process.Close();
+
+                        if (stdOut.Contains("Err") || e2 != 0)
+                        {
+                            ShowDownloadErr(stdOut);
+                            break;
+                        }
 
                         progressBar1.Visible = false;
                         MessageBox.Show(User.MESS_Comment[152], "information", MessageBoxButtons.OK, MessageBoxIcon.Information);
