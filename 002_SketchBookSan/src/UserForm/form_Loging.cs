@@ -125,9 +125,8 @@ namespace SketchBookSan.UserForm
                         {
                             try
                             {
-                                // The file is read as UTF-8, while the save branch writes
-                                // Shift_JIS.
-                                using (StreamReader sr = new StreamReader(odg.FileName, Encoding.GetEncoding("UTF-8")))
+                                // The file is read as Shift_JIS, matching the save branch.
+                                using (StreamReader sr = new StreamReader(odg.FileName, Encoding.GetEncoding("Shift_JIS")))
                                 {
                                     string s = sr.ReadToEnd();
                                     sr.Close();
@@ -173,14 +172,27 @@ namespace SketchBookSan.UserForm
                         {
                             System.Text.Encoding sjisEnc = System.Text.Encoding.GetEncoding("Shift_JIS");
                             // The file is overwritten, not appended.
-                            StreamWriter sw = new StreamWriter(sdg.FileName, false, sjisEnc);
-                            // LogText comes from the last SetDataGridView. Before any load or
-                            // download it is empty, so only a line break is written.
-                            sw.WriteLine(LogText);
-                            sw.Close();
+                            try
+                            {
+                                using (StreamWriter sw = new StreamWriter(sdg.FileName, false, sjisEnc))
+                                {
+                                    // LogText comes from the last SetDataGridView. Before any load or
+                                    // download it is empty, so only a line break is written.
+                                    sw.WriteLine(LogText);
+                                    sw.Close();
+                                }
 
-                            Properties.Settings.Default.FolderOS_LogStampFile = Path.GetDirectoryName(sdg.FileName);
-                            Properties.Settings.Default.Save();
+                                Properties.Settings.Default.FolderOS_LogStampFile = Path.GetDirectoryName(sdg.FileName);
+                                Properties.Settings.Default.Save();
+                            }
+                            catch (IOException)
+                            {
+                                MessageBox.Show("Can not File Writing.", "Err", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
+                            catch (UnauthorizedAccessException)
+                            {
+                                MessageBox.Show("Can not File Writing.", "Err", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
                         }
                     }
                     break;
@@ -237,11 +249,11 @@ namespace SketchBookSan.UserForm
             }
 
 
-            // Runs on every tick and follows the connection state, overriding the user-level
-            // setting made in Load.
+            // Runs on every tick and follows the connection state, keeping the user-level
+            // restriction made in Load.
             if (f1.user.ComimucationCheck())
             {
-                loggingClearToolStripMenuItem.Enabled = true;
+                loggingClearToolStripMenuItem.Enabled = (f1.user.userLevelMarking != User.UserLevel.Disable);
                 logingDataDowLoadDToolStripMenuItem.Enabled = true;
             }
             else
