@@ -1085,7 +1085,7 @@ namespace SketchBookSan.UserTool
         /// </summary>
         public void FileDelStampFiles(string FileName)
         {
-            _delFileName = "@@f_del\"1:FILE\\" + _delFileName + "\"\r\n@@f_del\"4:FILE\\" + _delFileName + "\"\r\n";
+            _delFileName = "@@f_del\"1:FILE\\" + FileName + "\"\r\n@@f_del\"4:FILE\\" + FileName + "\"\r\n";
             comRevStatus[1] = ComRevStatus.Non;
             comRecvResponse[1] = ComRecvResponse.Non;
             comicattionStatus[1] = ComicattionStatus.FileDelStampFile;
@@ -1796,6 +1796,11 @@ namespace SketchBookSan.UserTool
                     rcvErrCounta--;
                     if (rcvErrCounta <= 0)
                     {
+                        FormOpenWaitClose();
+                        comicattionStatus[0] = ComicattionStatus.Non;
+                        comRecvResponse[0] = ComRecvResponse.Non;
+                        comRevStatus[0] = ComRevStatus.Non;
+                        comiiCmdType = ComiiCmdType.FileWriteErr;
                         MessageBox.Show("A02");
                     }
                     break;
@@ -2250,6 +2255,20 @@ namespace SketchBookSan.UserTool
                         FormOpenWaitClose();
                         comicattionStatus[0] = ComicattionStatus.Non;
                         comRecvResponse[0] = ComRecvResponse.Non;
+                        MessageBox.Show(MESS_Comment[21], "Err", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    rcvErrCounta--;
+                    if (rcvErrCounta <= 0)
+                    {
+                        FormOpenWaitClose();
+                        ComSendMessageOffF = SenfFileComandMessageType.Nomal;
+                        comicattionStatus[0] = ComicattionStatus.Non;
+                        comRecvResponse[0] = ComRecvResponse.Non;
+                        comRevStatus[0] = ComRevStatus.Non;
+                        if (ComimucationCheck())
+                        {
+                            InfomationF = true;
+                        }
                         MessageBox.Show(MESS_Comment[21], "Err", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     break;
@@ -2928,7 +2947,10 @@ namespace SketchBookSan.UserTool
                 case ComRevStatus.SerialWait:
                     sRcvBuf = sRcvBuf + sRcvBuff_t;
                     sTxtSplit = sRcvBuf.Split(new string[] { "\r\n" }, StringSplitOptions.None);
-                    RecveOverflowCounta = 50;
+                    if (sRcvBuff_t != "")
+                    {
+                        RecveOverflowCounta = 50;
+                    }
                     // Complete when at least 256 CRLF-separated pieces are present, one per
                     // counter slot. Update_serialDialogView expects that shape in _Serial4.
                     if (256 <= sTxtSplit.Length)
@@ -3128,7 +3150,7 @@ namespace SketchBookSan.UserTool
                 // are elements 1 to Length-2.
                 case ComRevStatus.FontRecvRx_ListTxt:
                     sRcvBuf += sRcvBuff_t;
-                    if (10 < sRcvBuff_t.Length)
+                    if (10 < sRcvBuf.Length)
                     {
                         try
                         {
@@ -3175,7 +3197,7 @@ namespace SketchBookSan.UserTool
                     break;
                 case ComRevStatus.FontRecvRx_txt:
                     sRcvBuf += sRcvBuff_t;
-                    if (10 < sRcvBuff_t.Length)
+                    if (10 < sRcvBuf.Length)
                     {
                         try
                         {
@@ -3352,7 +3374,10 @@ namespace SketchBookSan.UserTool
                             AckWaitCouta = true;
                         }
                     }
-                    rcvErrCounta = 100;
+                    if (sRcvBuff_t != "")
+                    {
+                        rcvErrCounta = 100;
+                    }
                     break;
                 case ComRevStatus.StampSend_ACK:
                     if (sRcvBuff_t.Contains(ComString_ACK))
@@ -4069,6 +4094,8 @@ namespace SketchBookSan.UserTool
                     Count++;
                 }
             }
+            Array.Resize(ref FontExistNameList, Count);
+            Array.Resize(ref FontMbDideNameList, Count);
         }
 
         /// <summary>
@@ -4114,6 +4141,8 @@ namespace SketchBookSan.UserTool
                     Count++;
                 }
             }
+            Array.Resize(ref FontExistNameList, Count);
+            Array.Resize(ref FontMbDideNameList, Count);
         }
 
         #endregion
