@@ -288,29 +288,27 @@ namespace SketchBookSan.UserTool
                                                 {
                                                     p = JulianDtU[dt.Month - 1] + dt.Day;
                                                 }
-                                                // "@C[j]" and "@C[jj]" share this branch, yet how
-                                                // far i moves depends on how many digits p has, not
-                                                // on the code's own length. With "@C[j]", a p of 10
-                                                // or more skips 1 or 2 characters past the ']'.
+                                                // "@C[j]" and "@C[jj]" share this branch, and i
+                                                // moves by the code's own length.
                                                 if (c[i + 4] == ']' || (c[i + 4] == 'j' && c[i + 5] == ']'))
                                                 {
                                                     if (p < 10)
                                                     {
                                                         Sout += p.ToString();
                                                         Lns = Lns + p.ToString();
-                                                        i = i + 4;
+                                                        i = i + (c[i + 4] == ']' ? 4 : 5);
                                                     }
                                                     else if (p < 100)
                                                     {
                                                         Sout += p.ToString();
                                                         Lns = Lns + p.ToString();
-                                                        i = i + 5;
+                                                        i = i + (c[i + 4] == ']' ? 4 : 5);
                                                     }
                                                     else
                                                     {
                                                         Sout += p.ToString();
                                                         Lns = Lns + p.ToString();
-                                                        i = i + 6;
+                                                        i = i + (c[i + 4] == ']' ? 4 : 5);
                                                     }
                                                 }
                                                 else if (c[i + 4] == 'j' && c[i + 5] == 'j' && c[i + 6] == ']')
@@ -680,10 +678,10 @@ namespace SketchBookSan.UserTool
                                                 Cord += c[i + 5 + j].ToString();
                                                 LengthCord++;
                                             }
-                                            // This moves past "@I[n," and the text and the closing
-                                            // ']'. Each "]]" pair has already moved i forward by
-                                            // one.
-                                            i = i + 6 + LengthCord;
+                                            // This moves past "@I[n," and the text, onto the
+                                            // closing ']'. Each "]]" pair has already moved i
+                                            // forward by one.
+                                            i = i + 5 + LengthCord;
                                         }
 
                                         //展開しない時は"ABC"を出力する
@@ -1076,16 +1074,15 @@ namespace SketchBookSan.UserTool
                                 break;
                             #endregion
                             // "@J[a,b,...]" joins the Texts column of the given rows, which are
-                            // numbered from 1. The list is taken from the first '[' in the whole
-                            // of s, not from where this '@' is, and everything after the code is
-                            // skipped.
+                            // numbered from 1. The list is taken from the brackets that follow
+                            // this '@', and everything after the code is skipped.
                             case 'J':
                                 #region 編集情報 への置き換え　※必需
                                 if ((i + 2) < c.Length)
                                 {
                                     if (c[i + 2] == '[')
                                     {
-                                        string[] aryJ = s.Split('[')[1].Split(']')[0].Split(',');
+                                        string[] aryJ = new string(c, i + 3, Array.IndexOf(c, ']', i + 3) - (i + 3)).Split(',');
                                         foreach (string j in aryJ)
                                         {
                                             // A number that is not valid, or a row outside
