@@ -2546,7 +2546,7 @@ namespace SketchBookSan.UserTool
                                         else
                                         {
                                             DM = User_Font.FontJizai.PropFontView;
-                                            LGDM = User_Font.FontJizai.LogoMirr;
+                                            LGDM = User_Font.FontJizai.Logo;
                                         }
                                     }
 
@@ -2626,8 +2626,9 @@ namespace SketchBookSan.UserTool
 
                                     if (dt_Stamp.Rows[i]["cmd"].ToString() == "ARC")
                                     {
-                                        if (pj == 0)
+                                        if (drowbl == true)
                                         {
+                                            drowbl = false;
                                             ArcX[0] = kx[0];
                                             ArcX[1] = kx[1];
                                             ArcY[0] = ky[0];
