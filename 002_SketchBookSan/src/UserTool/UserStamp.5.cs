@@ -44,6 +44,7 @@ namespace SketchBookSan.UserTool
             // Each origin code (TL, TC, TR, ML, MC, MR, BL, BC, BR) places the handles
             // differently. That is why the same State gives Zoom, Rotete or Non depending on which
             // corner is anchored.
+            if (FoucusStep < 0) return;
             switch (dt_Stamp.Rows[FoucusStep]["Cmd"].ToString())
             {
                 // Triangles differ from boxes in one way: handle 1 is always the TRY apex handle,
