@@ -361,13 +361,10 @@ namespace SketchBookSan.UserTool
                         DispStr = DispStr + "D," + OffsetX.ToString("f0") + "," + OffsetY.ToString("f0") + ",,";
                         OrginX = 0;
                         OrginY = 0;
-                        if (Orgin == "CC")
+                        if (Orgin == "MC")
                         {
                             OrginX = -(SizeX * 0.5);
                             OrginY = -(SizeY * 0.5);
-
-                            OrginX = 0;
-                            OrginY = -SizeY;
                         }
                         else
                         {
@@ -548,6 +545,13 @@ namespace SketchBookSan.UserTool
                 sOutput = sOutput + "G," + strokecnt.ToString() + ",";
 
                 int NumS = 0;
+                double StartX = pathfigure.StartPoint.X;
+                double StartY = pathfigure.StartPoint.Y;
+                if (MirrotFlag == true)
+                {
+                    StartX = Y2 - StartX;
+                }
+                CoordinatesRotation(angle, ref StartX, ref StartY, OffOrgX, OffOrgY);
                 foreach (System.Windows.Media.PathSegment pathsegm in pathfigure.Segments)
                 {
                     string sName = pathsegm.GetType().Name;
@@ -565,7 +569,7 @@ namespace SketchBookSan.UserTool
                                     PolyBezierx = Y2 - PolyBezierx ;
                                 }
                                 CoordinatesRotation(angle, ref PolyBezierx, ref PolyBeziery, OffOrgX, OffOrgY);
-                                // The first point of a figure is written as the "S" start of the
+                                // The figure's start point is written as the "S" start of the
                                 // group and remembered in BefPoint for closing the outline.
                                 if (FirstLoop == true)
                                 {
@@ -574,21 +578,23 @@ namespace SketchBookSan.UserTool
                                     P30 = new System.Drawing.Point();
                                     P20 = new System.Drawing.Point();
                                     P10 = new System.Drawing.Point();
-                                    sOutput = sOutput + "S," + (Ratio * (PolyBezierx + NumStroke) + xp).ToString("0") + "," + (PolyBeziery + OffsetY + yp).ToString("0") + ",,";
-                                    xmax = MaxCheck((int)(PolyBezierx + NumStroke), xmax);
-                                    ymax = MaxCheck((int)(PolyBeziery + OffsetY), ymax);
-                                    xmin = MinCheck((int)(PolyBezierx + NumStroke), xmin);
-                                    ymin = MinCheck((int)(PolyBeziery + OffsetY), ymin);
-                                    BefPoint = new System.Windows.Point() { X = PolyBezierx, Y = PolyBeziery };
+                                    sOutput = sOutput + "S," + (Ratio * (StartX + NumStroke) + xp).ToString("0") + "," + (StartY + OffsetY + yp).ToString("0") + ",,";
+                                    xmax = MaxCheck((int)(StartX + NumStroke), xmax);
+                                    ymax = MaxCheck((int)(StartY + OffsetY), ymax);
+                                    xmin = MinCheck((int)(StartX + NumStroke), xmin);
+                                    ymin = MinCheck((int)(StartY + OffsetY), ymin);
+                                    BefPoint = new System.Windows.Point() { X = StartX, Y = StartY };
+                                    CurPoint = BefPoint;
+                                    P10 = new System.Drawing.Point((int)(StartX), (int)(StartY));
                                 }
                                 // Points are shifted through a four-slot window, with P40 the
-                                // oldest. A cubic is emitted once four points are present.
+                                // oldest. A cubic is emitted at the end point of each triple.
                                 P40 = P30;
                                 P30 = P20;
                                 P20 = P10;
                                 P10 = new System.Drawing.Point((int)(PolyBezierx), (int)(PolyBeziery));
                                 //K23
-                                if (P40.X != 0 && P40.Y != 0)
+                                if (numtriples_1 % 3 == 2)
                                 {
                                     System.Drawing.Point p44 = new System.Drawing.Point();
                                     p44.X = (int)(SizeX * (P10.X + NumStroke) / Y2 + x);
@@ -727,7 +733,9 @@ namespace SketchBookSan.UserTool
                             if(FirstLoop == true)
                             {
                                 FirstLoop = false;
-                                BefPoint = aBezier.Point1;
+                                BefPoint = new System.Windows.Point(StartX, StartY);
+                                CurPoint = BefPoint;
+                                sOutput = sOutput + "S," + (Ratio * (StartX + NumStroke) + xp).ToString("0") + "," + (StartY + OffsetY + yp).ToString("0") + ",,";
                             }
                             CoordinatesRotation(angle, ref x31, ref y31, OffOrgX, OffOrgY);
                             CoordinatesRotation(angle, ref x32, ref y32, OffOrgX, OffOrgY);
