@@ -283,15 +283,15 @@ namespace SketchBookSan.UserTool
                                 x3 = B - x3;
 
                             }
-                            if (firstFlag)
-                            {
-                                S = bezier.Point1;//線が１つの場合
-                                firstFlag = false;
-                            }
-
                             CoordinatesRotation(angle, ref x1, ref y1, BackTo, FirstY);
                             CoordinatesRotation(angle, ref x2, ref y2, BackTo, FirstY);
                             CoordinatesRotation(angle, ref x3, ref y3, BackTo, FirstY);
+
+                            if (firstFlag)
+                            {
+                                S = new MediaPoint(x1, y1);//線が１つの場合
+                                firstFlag = false;
+                            }
 
                             G = G + "S," + ((double)(x1 + BackTo + BackFrom)).ToString("0") + "," + ((double)(y1 + FirstY)).ToString("0") + ",,";
                             G = G + "C," + ((double)(x2 + BackTo + BackFrom)).ToString("0") + "," + ((double)(y2 + FirstY)).ToString("0") + ",,";
