@@ -12,8 +12,7 @@ namespace SketchBookSan.UserTool {
         /// <summary>
         /// Fills the stamp defaults from the parameter text, then writes the rebuilt text back
         /// through the ref argument. Any exception falls back to fixed values and shows ERR1911.
-        /// The argument still ends up as the partly built return string, which is empty if the
-        /// failure came before the final join.
+        /// On failure the argument keeps the text it was given.
         /// </summary>
         public void getDefoData(ref string DALDARIX_parameter_Text) {
             //LIFT SR SB UV を使用している場合の パラメータ エラーを防ぐ
@@ -462,6 +461,7 @@ namespace SketchBookSan.UserTool {
 
             catch {
                 //規定値に切り替え
+                ret = DALDARIX_parameter_Text;
 
                 DefoultFourse = 20;
                 // Fallback values used when any step above throws. Fields already assigned before
@@ -480,8 +480,8 @@ namespace SketchBookSan.UserTool {
                 System.Windows.Forms.MessageBox.Show("ERR1911 チェックエラー");
 
             }
-            // Runs after the catch too, so the caller always gets the rebuilt text or whatever was
-            // built before the failure.
+            // Runs after the catch too, so the caller gets the rebuilt text, or its original text
+            // after a failure.
             DALDARIX_parameter_Text = ret;
         }
 
