@@ -519,7 +519,6 @@ namespace SketchBookSan.UserTool {
                     } else {
                         dr["y"] = MakePositionData(Sy + Hight);
                     }
-                    dr["y"] = MakePositionData(Sy + Hight);
                     dr["Sx"] = dr["x"];
                     dr["Sy"] = dr["y"];
                     dr["w"] = "";
