@@ -924,6 +924,7 @@ namespace SketchBookSan.UserTool
                                 string path = Application.StartupPath;
                                 string savePath = path + "\\StampFile\\" + Moji;
                                 string originPath = StampFileFullPath(path, s);
+                                MoveAsideStampFile(i, Moji, path);
                                 try
                                 {
                                     // File.Move fails when the destination exists, so any old file
@@ -956,6 +957,7 @@ namespace SketchBookSan.UserTool
                                 string path = Application.StartupPath;
                                 string savePath = path + "\\StampFile\\" + Moji;
                                 string originPath = StampFileFullPath(path, bmp);
+                                MoveAsideStampFile(i, Moji, path);
                                 try
                                 {
                                     System.IO.File.Delete(savePath);
@@ -1067,7 +1069,11 @@ namespace SketchBookSan.UserTool
                             case "arc":
                                 // For arcs the u value is the negated La value; no v value is
                                 // written.
-                                ReverseX = (-double.Parse(this.dt_Stamp.Rows[i]["La"].ToString())).ToString();
+                                double la;
+                                if (double.TryParse(this.dt_Stamp.Rows[i]["La"].ToString(), out la))
+                                {
+                                    ReverseX = (-la).ToString();
+                                }
                                 break;
 
                             default:
@@ -1551,6 +1557,32 @@ namespace SketchBookSan.UserTool
         {
 
             return c;
+        }
+
+        /// <summary>
+        /// Renames the stamp file name to a temporary name when a later DRW or BMP row still uses it.
+        /// </summary>
+        private void MoveAsideStampFile(int i, string name, string path)
+        {
+            if (!System.IO.File.Exists(StampFileFullPath(path, name)))
+            {
+                return;
+            }
+            bool moved = false;
+            string tmp = System.IO.Path.GetRandomFileName();
+            for (int k = i + 1; k < this.dt_Stamp.Rows.Count; k++)
+            {
+                string cmd = this.dt_Stamp.Rows[k]["Cmd"].ToString();
+                if ((cmd == "DRW" || cmd == "BMP") && this.dt_Stamp.Rows[k]["Texts"].ToString() == name)
+                {
+                    if (!moved)
+                    {
+                        System.IO.File.Move(StampFileFullPath(path, name), StampFileFullPath(path, tmp));
+                        moved = true;
+                    }
+                    this.dt_Stamp.Rows[k]["Texts"] = tmp;
+                }
+            }
         }
 
         /// <summary>
