@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
 using SketchBookSan.UserTool;
@@ -82,6 +85,50 @@ namespace SketchBookSan.Tests
             string lns = "";
             Assert.Equal("2024/03/05 065 W10 #0007",
                 us.MakeStringData("@C[YYYY]/@C[MM]/@C[DD] @C[JJJ] W@C[We] #@S[1]", ref lns, "", 0));
+            // The text after a short day-of-year code, an insert, or an edit code behind another code is kept.
+            Assert.Equal("A65B", us.MakeStringData("A@C[j]B", ref lns, "", 0));
+            Assert.Equal("2024ABC", us.MakeStringData("@C[YYYY]@J[1]", ref lns, "", 0));
+            us.MbParam_Sw_aICMD = "E";
+            Assert.Equal("abcX", us.MakeStringData("@I[1,abc]X", ref lns, "", 0));
+        }
+
+        [Fact]
+        public void MakeSendStampData_KeepsTheFilesOfSwappedDrawingsAndSendsAReversedArc()
+        {
+            string dir = Path.Combine(Application.StartupPath, "StampFile");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "01.MBD"), "B");
+            File.WriteAllText(Path.Combine(dir, "02.MBD"), "A");
+            try
+            {
+                UserStamp us = NewStampWithTextAndQr();
+                us.SetNewCommandType1("DRW", "02.MBD", 0, 10, 20, 30, 5, "", "", "", "", "", false, false);
+                us.SetNewCommandType1("DRW", "01.MBD", 1, 10, 20, 30, 5, "", "", "", "", "", false, false);
+                us.SetNewCommandType1("ARC", "AB", 2, 50, 50, 10, 5, "", "", "", "", "", false, false);
+                us.dt_Stamp.Rows[2]["Reverse"] = "True";
+                string sent = us.MakeSendStampData();
+                Assert.Equal("A", File.ReadAllText(Path.Combine(dir, "01.MBD")));
+                Assert.Equal("B", File.ReadAllText(Path.Combine(dir, "02.MBD")));
+                Assert.Contains("\r\nARC", sent);
+            }
+            finally
+            {
+                File.Delete(Path.Combine(dir, "01.MBD"));
+                File.Delete(Path.Combine(dir, "02.MBD"));
+            }
+        }
+
+        [Fact]
+        public void GetDefoData_KeepsTheGivenTextWhenALineFailsTheCheck()
+        {
+            UserStamp us = NewStampWithTextAndQr();
+            string[] lines = new string[DefaultParam.param.Length];
+            for (int k = 0; k < lines.Length; k++) lines[k] = DefaultParam.param[k].Split(new[] { "\r\n" }, StringSplitOptions.None)[0];
+            lines[11] = "StampPower,x,20,20,20";
+            string text = string.Join("\r\n", lines), given = text;
+            using (MessageBoxes.Answer(new List<string>(), DialogResult.OK))
+                us.getDefoData(ref text);
+            Assert.Equal(given, text);
         }
     }
 }

@@ -82,6 +82,27 @@ namespace SketchBookSan.Tests
             Assert.Equal(User.ComRevStatus.Non, user.comRevStatus[0]);
         }
 
+        [Theory]
+        [InlineData(User.ComicattionStatus.StampSendTx3, User.ComRevStatus.StampSend_Data)]
+        [InlineData(User.ComicattionStatus.SerialRead4Wait, User.ComRevStatus.SerialWait)]
+        [InlineData(User.ComicattionStatus.WriteFileData2, User.ComRevStatus.AtFileWrite1)]
+        public void AStepLeftWithoutAReplyTimesOut(User.ComicattionStatus step, User.ComRevStatus wait)
+        {
+            Settings.Default.SelectSrialport = "USB";
+            var user = new User(new SerialPort(), new SerialPort());
+            user.comicattionStatus[0] = step;
+            user.comRevStatus[0] = wait;
+            using (MessageBoxes.Answer(new System.Collections.Generic.List<string>(), DialogResult.OK))
+                for (int i = 0; i < 600 && user.comicattionStatus[0] != User.ComicattionStatus.Non; i++)
+                {
+                    user.RcevUSB = "";
+                    user.CheckRevData();
+                    user.CheckComiStatus(0);
+                }
+            Assert.Equal(User.ComicattionStatus.Non, user.comicattionStatus[0]);
+            Assert.Equal(User.ComRevStatus.Non, user.comRevStatus[0]);
+        }
+
         [Fact]
         public void FontGlyphText_ParsedIntoRows()
         {
