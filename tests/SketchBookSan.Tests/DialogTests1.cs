@@ -166,6 +166,45 @@ namespace SketchBookSan.Tests
         }
 
         [Fact]
+        public void MoveJog_UnreadableSpeedFallsBackToTheDefault()
+        {
+            var f = new Form_Move_Jog2(F1.Value);
+            Ctl<TextBox>(f, "textBox_Speed").Text = "";
+            Assert.Equal(1000.0, (double)f.GetType().GetMethod("CheckJogString12", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null));
+        }
+
+        [Fact]
+        public void HText_AngleStepOnAnArcStoresTheAngleShown()
+        {
+            Form1 f1 = F1.Value;
+            DataRow r = Row0(f1);
+            r["Cmd"] = "ARC"; r["Orign"] = "BL"; r["a"] = "10"; r["Sa"] = "10";
+            var f = new Form_H_Text(f1) { IndexY = 0, lineMode = SketchBookSan.UserTool.UserStamp.LineMode.Edit };
+            Press(f, "Form_H_Text_Load");
+            Call(f, "button_Hp_Click", Ctl<Button>(f, "button_Am"), EventArgs.Empty);
+            Assert.Equal(11.0, double.Parse(r["a"].ToString()));
+            Assert.Equal(11.0, double.Parse(r["Sa"].ToString()));
+        }
+
+        [Fact]
+        public void ChangeValue_EnabledFlagPastTheLastRowDoesNotStopLoadOrAStep()
+        {
+            var f1 = new Form1();
+            DataTable dt = f1.userStamp.dt_Stamp;
+            dt.Clear();
+            DataRow r = dt.NewRow();
+            r["Cmd"] = "RECT"; r["x"] = "12"; r["Sx"] = "10"; r["y"] = "5"; r["Sy"] = "5";
+            dt.Rows.Add(r);
+            dt.Rows.Add(dt.NewRow());
+            var enabled = new bool[SketchBookSan.UserTool.UserStamp.StampMax + 1];
+            enabled[0] = true; enabled[5] = true;
+            var f = new Form_ChangeNumericalValue(f1, enabled, f1.dataGridView1, f1.dataGridView1.Columns["X"].Index);
+            Press(f, "Form_ChangeNumericalValue_Load");
+            Call(f, "button_UP_Click", Ctl<Button>(f, "button_UP"), EventArgs.Empty);
+            Assert.Equal(13.0, double.Parse(dt.Rows[0]["x"].ToString()));
+        }
+
+        [Fact]
         public void TestRun_SolenoidSendsTheNumberTypedInTheBox()
         {
             Form1 f1 = F1.Value;

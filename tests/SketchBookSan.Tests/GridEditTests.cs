@@ -151,6 +151,27 @@ namespace SketchBookSan.Tests
         }
 
         [Fact]
+        public void APitchOrYTypedOnATextRowLoadedFromAFileSetsTheOther()
+        {
+            var f = new Form1();
+            DataTable t = f.userStamp.dt_Stamp;
+            f.userStamp.SetNewCommandType1("TEXT", "ABC", 0, 10, 20, 30, 5, "", "", "", "", "", false, false);
+            f.userStamp.SetNewCommandType1("TEXT", "DEF", 1, 10, 40, 30, 5, "", "", "", "", "", false, false);
+            f.UpdateStampView("def");
+            // Text read from a file is not the interned literal.
+            t.Rows[0]["Cmd"] = new string("TEXT".ToCharArray());
+            t.Rows[1]["Cmd"] = new string("TEXT".ToCharArray());
+            DataGridView g = f.dataGridView1;
+            double y0 = double.Parse(t.Rows[0]["y"].ToString());
+            g["VP", 1].Value = "7";
+            Call(f, "dataGridView1_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns["VP"].Index, 1));
+            Assert.Equal(y0 + 7, double.Parse(t.Rows[1]["y"].ToString()), 3);
+            g["Y", 1].Value = (y0 + 12).ToString();
+            Call(f, "dataGridView1_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns["Y"].Index, 1));
+            Assert.Equal(12, double.Parse(t.Rows[1]["VP"].ToString()), 3);
+        }
+
+        [Fact]
         public void AHeaderClickBeforeAnyCellIsChosenDoesNothing()
         {
             var f = new Form1();
