@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -59,6 +62,58 @@ namespace SketchBookSan.Tests
             Click("toolStripMenuItem_Undo");
             Assert.Equal(before, F.userStamp.dt_Stamp.Rows[0].ItemArray);
             Assert.Same(F.userStamp.dt_Stamp, F.dataGridView1.DataSource);
+        }
+
+        [Fact]
+        public void RedoAfterANewEditStopsAtThatEdit()
+        {
+            foreach (string s in new[] { "A", "B", "C" })
+            {
+                F.userStamp.dt_Stamp.Rows[0]["Texts"] = s;
+                F.SetUndoDatable();
+            }
+            Click("toolStripMenuItem_Undo");
+            Click("toolStripMenuItem_Undo");
+            F.userStamp.dt_Stamp.Rows[0]["Texts"] = "D";
+            F.SetUndoDatable();
+            Click("toolStripMenuItem_Undo");
+            Click("redoToolStripMenuItem");
+            Click("redoToolStripMenuItem");
+            Assert.Equal("D", F.userStamp.dt_Stamp.Rows[0]["Texts"]);
+        }
+
+        [Fact]
+        public void CsvChosenWithNoMachineLeavesTheGridEditableAndCanBeChosenAgain()
+        {
+            using (var f = new Form1())
+            using (MessageBoxes.Answer(new List<string>(), DialogResult.Yes))
+            {
+                object csv = typeof(Form1).GetField("cSVToolStripMenuItem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                typeof(Form1).GetMethod("fontEditToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { csv, EventArgs.Empty });
+                Assert.False(f.dataGridView1.ReadOnly);
+                Assert.False(f.FormCSVOpendF);
+            }
+        }
+
+        [Fact]
+        public void TestModeSendOfAFileOtherThan0UploadsTheGridAsItIs()
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Temp"));
+            var seen = new List<string>();
+            using (MessageBoxes.Answer(seen, DialogResult.OK))
+            using (var f = new Form1())
+            {
+                f.ColumListUpdatet();
+                var combo = (ToolStripComboBox)typeof(Form1).GetField("toolStripComboBox_StampFileNo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                combo.SelectedIndex = 2;
+                f.user.StampFileNo = 2;   // as Upload to file 2 leaves it
+                f.userStamp.dt_Stamp.Rows[0]["Cmd"] = "TEXT";
+                f.userStamp.dt_Stamp.Rows[0]["Texts"] = "NEW";
+                typeof(Form1).GetMethod("SendStampData", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(f, new object[] { SketchBookSan.UserTool.User.SenfFileComandMessageType.TestMode });
+                Assert.Empty(seen);
+                Assert.Equal("NEW", f.userStamp.dt_Stamp.Rows[0]["Texts"]);
+            }
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -49,6 +50,52 @@ namespace SketchBookSan.Tests
                 {
                     answer.Dispose();
                     File.Delete(path);
+                    File.Delete(opened);
+                    Settings.Default.FolderOS_StampFile = folder;
+                    Settings.Default.Save();
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void SaveAfterNewAsksForANameAndLeavesTheOpenedFileAlone(bool toolbarButton)
+        {
+            string opened = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".STM");
+            string folder = Settings.Default.FolderOS_StampFile;
+            var cancel = new Timer { Interval = 100 };
+            cancel.Tick += (s, e) =>
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.GetType().Name != "MessageBoxForm");
+                if (d == null) return;
+                cancel.Stop();
+                d.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
+            };
+            using (var main = new Form1())
+            {
+                try
+                {
+                    main.ColumListUpdatet();
+                    File.WriteAllText(opened, "");
+                    typeof(Form1).GetField("OpenStampFileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, opened);
+                    var file = (ToolStripMenuItem)main.MainMenuStrip.Items["faileFToolStripMenuItem"];
+                    using (MessageBoxes.Answer(new List<string>(), DialogResult.OK))
+                    {
+                        if (toolbarButton)
+                            ((ToolStrip)typeof(Form1).GetField("toolStrip1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).Items["toolStripButton_NewStampFile"].PerformClick();
+                        else
+                            file.DropDownItems["newFileNToolStripMenuItem"].PerformClick();
+                    }
+                    main.userStamp.dt_Stamp.Rows[0]["Cmd"] = "TEXT";
+                    main.userStamp.dt_Stamp.Rows[0]["Texts"] = "NEW";
+                    cancel.Start();
+                    file.DropDownItems["saveSToolStripMenuItem"].PerformClick();
+                    Assert.Equal("", File.ReadAllText(opened));
+                }
+                finally
+                {
+                    cancel.Dispose();
                     File.Delete(opened);
                     Settings.Default.FolderOS_StampFile = folder;
                     Settings.Default.Save();
