@@ -520,14 +520,14 @@ namespace SketchBookSan
 
         /// <summary>
         /// Re-entrancy guard: the handler is async but never awaits, so the whole tick runs
-        /// synchronously on the UI thread; ticks that find TimerRunning set are only counted in ASD
+        /// synchronously on the UI thread; ticks that find TimerRunning set are only counted in skippedTicks
         /// and skipped.
         /// </summary>
         private async void timer1_Tick(object sender, EventArgs e)
         {
             if (TimerRunning)
             {
-                ASD++;
+                skippedTicks++;
                 return;
             }
             TimerRunning = true;

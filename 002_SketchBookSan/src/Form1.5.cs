@@ -272,8 +272,8 @@ namespace SketchBookSan
                         // The tool status of the device's parameters is compared with that of the
                         // menu parameters. When they match, the device keeps its own values, apart
                         // from the field-21 handling below.
-                        string sss = userStamp.tool.GetToolStatus(user.DALDARIX_parameter_Text);
-                        string ttt = userStamp.tool.GetToolStatus(user.DALDARIX_parameter_TopMenu);
+                        string toolStatus = userStamp.tool.GetToolStatus(user.DALDARIX_parameter_Text);
+                        string topMenuToolStatus = userStamp.tool.GetToolStatus(user.DALDARIX_parameter_TopMenu);
                         try
                         {
                             // Parameters that are too short for field 16 of line 2 throw here, and
@@ -295,7 +295,7 @@ namespace SketchBookSan
                         }
                         if (softwareUpdateMode)
                         {
-                            if (sss == ttt)
+                            if (toolStatus == topMenuToolStatus)
                             {
                                 // A false result means field 21 is non-zero and maintenance mode
                                 // is off. Field 21 is then cleared and the parameters are written

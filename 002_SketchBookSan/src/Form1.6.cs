@@ -752,18 +752,18 @@ namespace SketchBookSan
                     break;
                 case "toolStripMenuItem_AllStamp":
                     string SendDatas = userStamp.MakeSendStampData();
-                    int SSS = toolStripComboBox_StampFileNo.SelectedIndex;
+                    int fileNo = toolStripComboBox_StampFileNo.SelectedIndex;
                     // The original selection is kept, because -1 (nothing selected) is stored into
                     // slot 0 but the file list is rebuilt only when something was selected.
-                    int sss = SSS;
-                    if (SSS == -1)
+                    int selectedFileNo = fileNo;
+                    if (fileNo == -1)
                     {
-                        SSS = 0;
+                        fileNo = 0;
                     }
                     // Entry format: file name, comment name, ETX, data, ETX. For example, index 3
                     // gives "1:FILE\003.txt" + comment + '\x3' + data + '\x3'.
-                    string ss = "1:FILE\\" + SSS.ToString("000") + ".txt" + userStamp.StampCommentName + '\x3' + SendDatas + '\x3';
-                    user.MB3StampFileList[SSS, 1] = ss;
+                    string ss = "1:FILE\\" + fileNo.ToString("000") + ".txt" + userStamp.StampCommentName + '\x3' + SendDatas + '\x3';
+                    user.MB3StampFileList[fileNo, 1] = ss;
                     user.InfomationF_False();
                     using (var form = new UserForm.Form_StampALL(this))
                     {
@@ -774,7 +774,7 @@ namespace SketchBookSan
                         form.StartPosition = FormStartPosition.Manual;
                         AddOwnedForm(form);
                         form.ShowDialog();
-                        if (sss != -1)
+                        if (selectedFileNo != -1)
                         {
                             this.ColumMakeStampFileList(this.toolStripComboBox_StampFileNo.SelectedIndex);
                         }

@@ -672,7 +672,7 @@ namespace SketchBookSan
             }
             #endregion
 
-            Font kkkk = new System.Drawing.Font(System.Windows.Forms.Control.DefaultFont.Name, 8);
+            Font scaleFont = new System.Drawing.Font(System.Windows.Forms.Control.DefaultFont.Name, 8);
 
             // Each loop runs across the whole bitmap width or height divided by rr, in sheet
             // units, so the rulers and the grid go past the sheet border up to the edge of the
@@ -680,7 +680,7 @@ namespace SketchBookSan
             for (double i = 0; i <= g.VisibleClipBounds.Width / rr; i += MSULY)
             {
                 g.DrawLine(Pens.Green, (int)(i * rr + JikuOffset), 25, (int)(i * rr + JikuOffset), (int)(JikuOffset));
-                g.DrawString(i.ToString(), kkkk, Brushes.Black, (int)(i * rr + JikuOffset) - 5, 10);
+                g.DrawString(i.ToString(), scaleFont, Brushes.Black, (int)(i * rr + JikuOffset) - 5, 10);
             }
             for (double i = 0; i <= g.VisibleClipBounds.Width / rr; i += MSSLY)
             {
@@ -690,7 +690,7 @@ namespace SketchBookSan
             for (double i = 0; i <= g.VisibleClipBounds.Height / rr; i += MSULY)
             {
                 g.DrawLine(Pens.Green, 25, (int)(i * rr + JikuOffset), (int)(JikuOffset), (int)(i * rr + JikuOffset));
-                g.DrawString(i.ToString(), kkkk, Brushes.Black, 10, (int)(i * rr + JikuOffset) - 5);
+                g.DrawString(i.ToString(), scaleFont, Brushes.Black, 10, (int)(i * rr + JikuOffset) - 5);
             }
             for (double i = 0; i <= g.VisibleClipBounds.Height / rr; i += MSSLY)
             {

@@ -16,7 +16,7 @@ namespace SketchBookSan
 
 
         /// <summary>
-        /// Clamps and reformats the edited cell, lets SSS keep the anchor in place, redraws, and
+        /// Clamps and reformats the edited cell, lets KeepAnchorOnResize keep the anchor in place, redraws, and
         /// then records an undo step. An empty cell returns early and skips the redraw and the undo
         /// step. Unparsable text falls back to the default written for each column.
         /// </summary>
@@ -140,7 +140,7 @@ namespace SketchBookSan
                 case "Pause":
                     break;
             }
-            SSS(dg, IndexX, IndexY);
+            KeepAnchorOnResize(dg, IndexX, IndexY);
             UpdateStampView("def");
             SetUndoDatable();
         }
@@ -375,7 +375,7 @@ namespace SketchBookSan
         /// laid-out extent (Lx, Ly or La) before and after redrawing, then moves the start point
         /// (Sx, Sy or Sa) back by the part of the growth that would shift the anchor.
         /// </summary>
-        public void SSS(DataGridView DG, int IndexX, int indexY)
+        public void KeepAnchorOnResize(DataGridView DG, int IndexX, int indexY)
         {
             // A negative row index comes from header-cell events and has no row to update.
             if (indexY < 0) return;

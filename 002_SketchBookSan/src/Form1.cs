@@ -142,7 +142,7 @@ namespace SketchBookSan
         public string _PosWaitTime = "0";
         public string _PosAxisZ = "0.00";
         private bool reDorow = false;
-        private int ASD;
+        private int skippedTicks;
         public string MbStaOld = "";
         private bool War413Flag = false;
         private bool TrigerA = false;

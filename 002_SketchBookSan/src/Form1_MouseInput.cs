@@ -72,7 +72,7 @@ namespace SketchBookSan
                     // not wrapped and can go above 360 or below 0.
                     dataGridView1.Rows[MouseStartStep].Cells["A"].Value = (StepAngle - ClikStartAngle + StepStartAngle).ToString(userStamp.AngDotPosition);
 
-                    SSS(dataGridView1, dataGridView1.Columns["A"].Index, MouseStartStep);//データグリッドビュー各所の　必要ない部分有るけど　ここで使用しているのはここだけ(まだ)
+                    KeepAnchorOnResize(dataGridView1, dataGridView1.Columns["A"].Index, MouseStartStep);//データグリッドビュー各所の　必要ない部分有るけど　ここで使用しているのはここだけ(まだ)
                     break;
             }
         }
@@ -223,7 +223,7 @@ namespace SketchBookSan
                             dataGridView1.CurrentCell = dataGridView1[2, i4 + 1];
                         }
 
-                        SSS(dataGridView1, dataGridView1.Columns["X"].Index, MouseStartStep);
+                        KeepAnchorOnResize(dataGridView1, dataGridView1.Columns["X"].Index, MouseStartStep);
                         userStamp.set_MousePointClear();
 
                         userStamp.FoucusStep = i4;
@@ -273,7 +273,7 @@ namespace SketchBookSan
                     return;
                 }
                 VerticalPitchSetY();
-                SSS(dataGridView1, colIndex, rowIndex);
+                KeepAnchorOnResize(dataGridView1, colIndex, rowIndex);
             }
 
             // Moving CurrentCell can throw while the grid is rebuilding, so the failure is
@@ -668,7 +668,7 @@ namespace SketchBookSan
                     f.QRLevel, f.DMX, f.DMY, _PosWaitTime, _PosAxisZ, false, false);
 
                 dataGridView1.CurrentCell = dataGridView1[2, IndexY];
-                SSS(dataGridView1, dataGridView1.Columns["X"].Index, MouseStartStep);
+                KeepAnchorOnResize(dataGridView1, dataGridView1.Columns["X"].Index, MouseStartStep);
 
                 userStamp.FoucusStep = IndexY;
 

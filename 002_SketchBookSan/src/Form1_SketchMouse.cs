@@ -513,13 +513,13 @@ namespace SketchBookSan
                                 if (MouseMoveOK)
                                 {
 
-                                    // The new position is written to the grid, not dt_Stamp. SSS
+                                    // The new position is written to the grid, not dt_Stamp. KeepAnchorOnResize
                                     // then applies the edited x cell the same way a manual edit
                                     // does.
                                     dataGridView1.Rows[MouseStartStep].Cells["x"].Value = (StepStartPosX + AddX).ToString(userStamp.XYDotPosition);
                                     dataGridView1.Rows[MouseStartStep].Cells["y"].Value = (StepStartPosY + AddY).ToString(userStamp.XYDotPosition);
 
-                                    SSS(dataGridView1, dataGridView1.Columns["X"].Index, MouseStartStep);
+                                    KeepAnchorOnResize(dataGridView1, dataGridView1.Columns["X"].Index, MouseStartStep);
                                 }
                             }
                             else

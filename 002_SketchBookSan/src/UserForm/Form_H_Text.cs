@@ -262,14 +262,14 @@ namespace SketchBookSan.UserForm
                         textBox_Angle.Text = f1.userStamp.MakePositionData(vN);
                         // The stepped angle goes to column a, as typed angles in
                         // CheckTextBoxPojitonNum do, and is stored only in edit mode. For ARC
-                        // lines SSS then works out the start angle Sa from a.
+                        // lines KeepAnchorOnResize then works out the start angle Sa from a.
                         if (lineMode == UserStamp.LineMode.Edit)
                         switch (f1.userStamp.dt_Stamp.Rows[IndexY]["Cmd"] as string)
                         {
                             case "ARC":
                             case "arc":
                                 f1.userStamp.dt_Stamp.Rows[IndexY]["a"] = textBox_Angle.Text;
-                                f1.SSS(f1.dataGridView1, f1.dataGridView1.Columns["A"].Index, IndexY);
+                                f1.KeepAnchorOnResize(f1.dataGridView1, f1.dataGridView1.Columns["A"].Index, IndexY);
                                 break;
                             default:
                                 f1.userStamp.dt_Stamp.Rows[IndexY]["a"] = textBox_Angle.Text;
@@ -294,7 +294,7 @@ namespace SketchBookSan.UserForm
                             case "ARC":
                             case "arc":
                                 f1.userStamp.dt_Stamp.Rows[IndexY]["a"] = textBox_Angle.Text;
-                                f1.SSS(f1.dataGridView1, f1.dataGridView1.Columns["A"].Index, IndexY);
+                                f1.KeepAnchorOnResize(f1.dataGridView1, f1.dataGridView1.Columns["A"].Index, IndexY);
                                 break;
                             default:
                                 f1.userStamp.dt_Stamp.Rows[IndexY]["a"] = textBox_Angle.Text;
@@ -437,8 +437,8 @@ namespace SketchBookSan.UserForm
                                     f1.userStamp.dt_Stamp.Rows[IndexY]["a"] = TB.Text;
 
                                     // For ARC lines the grid cell for column a is also passed to
-                                    // SSS after the row is updated.
-                                    f1.SSS(f1.dataGridView1, f1.dataGridView1.Columns["A"].Index, IndexY);
+                                    // KeepAnchorOnResize after the row is updated.
+                                    f1.KeepAnchorOnResize(f1.dataGridView1, f1.dataGridView1.Columns["A"].Index, IndexY);
                                     break;
                                 default:
                                     f1.userStamp.dt_Stamp.Rows[IndexY]["a"] = TB.Text;
