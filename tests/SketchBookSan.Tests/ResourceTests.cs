@@ -22,8 +22,8 @@ namespace SketchBookSan.Tests
         {
             // The names are read from the program's sources, as the code outside the designer uses them.
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "002_SketchBookSan", "src"))) dir = Path.GetDirectoryName(dir);
-            var names = Directory.GetFiles(Path.Combine(dir, "002_SketchBookSan", "src"), "*.cs", SearchOption.AllDirectories)
+            while (!Directory.Exists(Path.Combine(dir, "SketchBookSan", "src"))) dir = Path.GetDirectoryName(dir);
+            var names = Directory.GetFiles(Path.Combine(dir, "SketchBookSan", "src"), "*.cs", SearchOption.AllDirectories)
                 .Where(f => Path.GetFileName(f) != "Resources.Designer.cs")
                 .SelectMany(f => Regex.Matches(File.ReadAllText(f), @"\bResources\.(\w+)").Cast<Match>().Select(m => m.Groups[1].Value))
                 .Distinct().ToList();
