@@ -12,7 +12,7 @@ namespace SketchBookSan.UserForm
         private int X, TopNum;
         private int[] Y;
         public string thisText = "";
-        private bool[] LineEnable = new bool[128];
+        private bool[] LineEnable = new bool[UserTool.UserStamp.StampMax];
         private static readonly float DpiScale = new Form().CreateGraphics().DpiX / 96;
         /// <summary>
         /// Takes the caller's row-enable array, grid and column index; LineEnable is replaced by

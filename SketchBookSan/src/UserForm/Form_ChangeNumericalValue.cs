@@ -23,7 +23,7 @@ namespace SketchBookSan.UserForm
 
         private int[] Y;
 
-        private bool[] LineEnable = new bool[128];
+        private bool[] LineEnable = new bool[UserTool.UserStamp.StampMax];
 
         private double[] dOffsetx;
 
