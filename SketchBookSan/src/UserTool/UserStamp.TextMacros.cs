@@ -292,24 +292,9 @@ namespace SketchBookSan.UserTool
                                                 // moves by the code's own length.
                                                 if (c[i + 4] == ']' || (c[i + 4] == 'j' && c[i + 5] == ']'))
                                                 {
-                                                    if (p < 10)
-                                                    {
-                                                        Sout += p.ToString();
-                                                        Lns = Lns + p.ToString();
-                                                        i = i + (c[i + 4] == ']' ? 4 : 5);
-                                                    }
-                                                    else if (p < 100)
-                                                    {
-                                                        Sout += p.ToString();
-                                                        Lns = Lns + p.ToString();
-                                                        i = i + (c[i + 4] == ']' ? 4 : 5);
-                                                    }
-                                                    else
-                                                    {
-                                                        Sout += p.ToString();
-                                                        Lns = Lns + p.ToString();
-                                                        i = i + (c[i + 4] == ']' ? 4 : 5);
-                                                    }
+                                                    Sout += p.ToString();
+                                                    Lns = Lns + p.ToString();
+                                                    i = i + (c[i + 4] == ']' ? 4 : 5);
                                                 }
                                                 else if (c[i + 4] == 'j' && c[i + 5] == 'j' && c[i + 6] == ']')
                                                 {
