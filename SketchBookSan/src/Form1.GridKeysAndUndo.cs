@@ -949,10 +949,8 @@ namespace SketchBookSan
                 UndoEge++;
                 if (UndoTabmeMax <= UndoEge) { UndoEge = 0; }
             }
-            {
-                RedoEge = UndoTablePoint + 1;
-                if (UndoTabmeMax <= RedoEge) { RedoEge = 0; }
-            }
+            RedoEge = UndoTablePoint + 1;
+            if (UndoTabmeMax <= RedoEge) { RedoEge = 0; }
             userStamp.MakeColumn_dt_stamp(ref UndoTable[UndoTablePoint]);
             for (int i = 0; i < userStamp.dt_Stamp.Rows.Count; i++)
             {

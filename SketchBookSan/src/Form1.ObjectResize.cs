@@ -568,7 +568,6 @@ namespace SketchBookSan
                             catch { };
                             X_X = ix - C_xx;
                             Y_Y = iy - C_yy;
-                            LY = 2 * LY;
                             dataGridView1.Rows[MouseStartStep].Cells["Sx"].Value = X_X;
                             dataGridView1.Rows[MouseStartStep].Cells["Sy"].Value = Y_Y;
                             dataGridView1.Rows[MouseStartStep].Cells["Lx"].Value = LX;
