@@ -179,17 +179,12 @@ namespace SketchBookSan.UserForm
                                     // LogText comes from the last SetDataGridView. Before any load or
                                     // download it is empty, so only a line break is written.
                                     sw.WriteLine(LogText);
-                                    sw.Close();
                                 }
 
                                 Properties.Settings.Default.FolderOS_LogStampFile = Path.GetDirectoryName(sdg.FileName);
                                 Properties.Settings.Default.Save();
                             }
-                            catch (IOException)
-                            {
-                                MessageBox.Show("Can not File Writing.", "Err", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            }
-                            catch (UnauthorizedAccessException)
+                            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
                             {
                                 MessageBox.Show("Can not File Writing.", "Err", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
