@@ -187,64 +187,64 @@ namespace SketchBookSan.UserForm
                     comboBox8.Items.Add(i.ToString());
                 }
             }
-            // Each part is used as an item index and is not matched against item text. A part that
-            // fails to parse or is out of range leaves its box on "not set". An empty Data gives
-            // one empty part, so nothing is preselected. More than eight parts fall to default and
+            // Each part is looked up among the listed numbers, as button_OK_Click stores the item
+            // text. A part that is not listed leaves its box on "not set". An empty Data gives one
+            // empty part, so nothing is preselected. More than eight parts fall to default and
             // also preselect nothing.
             string[] paramID = Data.Split(',');
             switch (paramID.Length)
             {
                 case 1:
-                    try { comboBox1.SelectedIndex = int.Parse(paramID[0]); } catch { }
+                    try { comboBox1.SelectedIndex = Math.Max(0, comboBox1.Items.IndexOf(paramID[0])); } catch { }
                     break;
                 case 2:
-                    try { comboBox1.SelectedIndex = int.Parse(paramID[0]); } catch { }
-                    try { comboBox2.SelectedIndex = int.Parse(paramID[1]); } catch { }
+                    try { comboBox1.SelectedIndex = Math.Max(0, comboBox1.Items.IndexOf(paramID[0])); } catch { }
+                    try { comboBox2.SelectedIndex = Math.Max(0, comboBox2.Items.IndexOf(paramID[1])); } catch { }
                     break;
                 case 3:
-                    try { comboBox1.SelectedIndex = int.Parse(paramID[0]); } catch { }
-                    try { comboBox2.SelectedIndex = int.Parse(paramID[1]); } catch { }
-                    try { comboBox3.SelectedIndex = int.Parse(paramID[2]); } catch { }
+                    try { comboBox1.SelectedIndex = Math.Max(0, comboBox1.Items.IndexOf(paramID[0])); } catch { }
+                    try { comboBox2.SelectedIndex = Math.Max(0, comboBox2.Items.IndexOf(paramID[1])); } catch { }
+                    try { comboBox3.SelectedIndex = Math.Max(0, comboBox3.Items.IndexOf(paramID[2])); } catch { }
                     break;
                 case 4:
-                    try { comboBox1.SelectedIndex = int.Parse(paramID[0]); } catch { }
-                    try { comboBox2.SelectedIndex = int.Parse(paramID[1]); } catch { }
-                    try { comboBox3.SelectedIndex = int.Parse(paramID[2]); } catch { }
-                    try { comboBox4.SelectedIndex = int.Parse(paramID[3]); } catch { }
+                    try { comboBox1.SelectedIndex = Math.Max(0, comboBox1.Items.IndexOf(paramID[0])); } catch { }
+                    try { comboBox2.SelectedIndex = Math.Max(0, comboBox2.Items.IndexOf(paramID[1])); } catch { }
+                    try { comboBox3.SelectedIndex = Math.Max(0, comboBox3.Items.IndexOf(paramID[2])); } catch { }
+                    try { comboBox4.SelectedIndex = Math.Max(0, comboBox4.Items.IndexOf(paramID[3])); } catch { }
                     break;
                 case 5:
-                    try { comboBox1.SelectedIndex = int.Parse(paramID[0]); } catch { }
-                    try { comboBox2.SelectedIndex = int.Parse(paramID[1]); } catch { }
-                    try { comboBox3.SelectedIndex = int.Parse(paramID[2]); } catch { }
-                    try { comboBox4.SelectedIndex = int.Parse(paramID[3]); } catch { }
-                    try { comboBox5.SelectedIndex = int.Parse(paramID[4]); } catch { }
+                    try { comboBox1.SelectedIndex = Math.Max(0, comboBox1.Items.IndexOf(paramID[0])); } catch { }
+                    try { comboBox2.SelectedIndex = Math.Max(0, comboBox2.Items.IndexOf(paramID[1])); } catch { }
+                    try { comboBox3.SelectedIndex = Math.Max(0, comboBox3.Items.IndexOf(paramID[2])); } catch { }
+                    try { comboBox4.SelectedIndex = Math.Max(0, comboBox4.Items.IndexOf(paramID[3])); } catch { }
+                    try { comboBox5.SelectedIndex = Math.Max(0, comboBox5.Items.IndexOf(paramID[4])); } catch { }
                     break;
                 case 6:
-                    try { comboBox1.SelectedIndex = int.Parse(paramID[0]); } catch { }
-                    try { comboBox2.SelectedIndex = int.Parse(paramID[1]); } catch { }
-                    try { comboBox3.SelectedIndex = int.Parse(paramID[2]); } catch { }
-                    try { comboBox4.SelectedIndex = int.Parse(paramID[3]); } catch { }
-                    try { comboBox5.SelectedIndex = int.Parse(paramID[4]); } catch { }
-                    try { comboBox6.SelectedIndex = int.Parse(paramID[5]); } catch { }
+                    try { comboBox1.SelectedIndex = Math.Max(0, comboBox1.Items.IndexOf(paramID[0])); } catch { }
+                    try { comboBox2.SelectedIndex = Math.Max(0, comboBox2.Items.IndexOf(paramID[1])); } catch { }
+                    try { comboBox3.SelectedIndex = Math.Max(0, comboBox3.Items.IndexOf(paramID[2])); } catch { }
+                    try { comboBox4.SelectedIndex = Math.Max(0, comboBox4.Items.IndexOf(paramID[3])); } catch { }
+                    try { comboBox5.SelectedIndex = Math.Max(0, comboBox5.Items.IndexOf(paramID[4])); } catch { }
+                    try { comboBox6.SelectedIndex = Math.Max(0, comboBox6.Items.IndexOf(paramID[5])); } catch { }
                     break;
                 case 7:
-                    try { comboBox1.SelectedIndex = int.Parse(paramID[0]); } catch { }
-                    try { comboBox2.SelectedIndex = int.Parse(paramID[1]); } catch { }
-                    try { comboBox3.SelectedIndex = int.Parse(paramID[2]); } catch { }
-                    try { comboBox4.SelectedIndex = int.Parse(paramID[3]); } catch { }
-                    try { comboBox5.SelectedIndex = int.Parse(paramID[4]); } catch { }
-                    try { comboBox6.SelectedIndex = int.Parse(paramID[5]); } catch { }
-                    try { comboBox7.SelectedIndex = int.Parse(paramID[6]); } catch { }
+                    try { comboBox1.SelectedIndex = Math.Max(0, comboBox1.Items.IndexOf(paramID[0])); } catch { }
+                    try { comboBox2.SelectedIndex = Math.Max(0, comboBox2.Items.IndexOf(paramID[1])); } catch { }
+                    try { comboBox3.SelectedIndex = Math.Max(0, comboBox3.Items.IndexOf(paramID[2])); } catch { }
+                    try { comboBox4.SelectedIndex = Math.Max(0, comboBox4.Items.IndexOf(paramID[3])); } catch { }
+                    try { comboBox5.SelectedIndex = Math.Max(0, comboBox5.Items.IndexOf(paramID[4])); } catch { }
+                    try { comboBox6.SelectedIndex = Math.Max(0, comboBox6.Items.IndexOf(paramID[5])); } catch { }
+                    try { comboBox7.SelectedIndex = Math.Max(0, comboBox7.Items.IndexOf(paramID[6])); } catch { }
                     break;
                 case 8:
-                    try { comboBox1.SelectedIndex = int.Parse(paramID[0]); } catch { }
-                    try { comboBox2.SelectedIndex = int.Parse(paramID[1]); } catch { }
-                    try { comboBox3.SelectedIndex = int.Parse(paramID[2]); } catch { }
-                    try { comboBox4.SelectedIndex = int.Parse(paramID[3]); } catch { }
-                    try { comboBox5.SelectedIndex = int.Parse(paramID[4]); } catch { }
-                    try { comboBox6.SelectedIndex = int.Parse(paramID[5]); } catch { }
-                    try { comboBox7.SelectedIndex = int.Parse(paramID[6]); } catch { }
-                    try { comboBox8.SelectedIndex = int.Parse(paramID[7]); } catch { }
+                    try { comboBox1.SelectedIndex = Math.Max(0, comboBox1.Items.IndexOf(paramID[0])); } catch { }
+                    try { comboBox2.SelectedIndex = Math.Max(0, comboBox2.Items.IndexOf(paramID[1])); } catch { }
+                    try { comboBox3.SelectedIndex = Math.Max(0, comboBox3.Items.IndexOf(paramID[2])); } catch { }
+                    try { comboBox4.SelectedIndex = Math.Max(0, comboBox4.Items.IndexOf(paramID[3])); } catch { }
+                    try { comboBox5.SelectedIndex = Math.Max(0, comboBox5.Items.IndexOf(paramID[4])); } catch { }
+                    try { comboBox6.SelectedIndex = Math.Max(0, comboBox6.Items.IndexOf(paramID[5])); } catch { }
+                    try { comboBox7.SelectedIndex = Math.Max(0, comboBox7.Items.IndexOf(paramID[6])); } catch { }
+                    try { comboBox8.SelectedIndex = Math.Max(0, comboBox8.Items.IndexOf(paramID[7])); } catch { }
                     break;
                 default:
                     break;
