@@ -43,11 +43,19 @@ namespace SketchBookSan
                     // below act on every row flagged in LineEnable, not on a single cell.
                     if (e.RowIndex == -1)
                     {
+                        // The set is rebuilt from the selection as it now stands: the rows of
+                        // several selected cells, as a cell click takes them, and the selected rows.
+                        Array.Clear(userStamp.LineEnable, 0, userStamp.LineEnable.Length);
+                        if (1 < dataGridView1.SelectedCells.Count)
+                        {
+                            for (int i = 0; i < dataGridView1.SelectedCells.Count; i++)
+                            {
+                                userStamp.LineEnable[dataGridView1.SelectedCells[i].RowIndex] = true;
+                            }
+                        }
                         for (int i = 0; i < dataGridView1.SelectedRows.Count; i++)
                         {
                             int _posY = dataGridView1.SelectedRows[i].Index;
-                            // Flags are added here without clearing first, so rows enabled by an
-                            // earlier cell click stay in the set.
                             userStamp.LineEnable[_posY] = true;
                         }
 
