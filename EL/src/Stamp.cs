@@ -67,13 +67,23 @@ namespace EL
 
             foreach (PathFigure figure in pathGeometry.Figures)
             {
-                // This is reset for every figure, so each group records its own first point, which
-                // is written again when the group closes.
+                // This is reset for every figure and cleared below once the figure's start point is
+                // recorded; that point is written again when the group closes.
                 bool 初回 = true;
                 System.Windows.Point toPoint = figure.StartPoint;
                 // Each figure becomes one text line that starts with G and the group number. The
                 // number counts from 0.
                 senZu = senZu + "G," + nGroup.ToString() + ",";
+                // The figure's start point, which no segment holds, is the group's first point.
+                double toX = MirrotFlag ? frameSize - toPoint.X : toPoint.X;
+                double toY = toPoint.Y;
+                CoordinatesRotation(angle, ref toX, ref toY, offsetX, offsetY);
+                startPoint = new Point(toX, toY);
+                初回 = false;
+                senZu = senZu
+                    + "S,"
+                    + (toX + offsetX + offsetX0).ToString("0") + ","
+                    + (toY + offsetY + offsetY0).ToString("0") + ",,";
                 foreach (PathSegment segment in figure.Segments)
                 {
                     string color = segment.GetType().Name;

@@ -653,18 +653,17 @@ namespace SketchBookSan.UserTool
                                 var NewPoint = new System.Windows.Point();
                                 NewPoint.X = x1;
                                 NewPoint.Y = y1;
-                                // The first point of a figure has no previous point, so no line is
-                                // drawn for it.
+                                // The first point of a figure is joined to the figure's start, which
+                                // is written first as the "S" start of the group, as for curves.
                                 if (FirstLoop == true)
                                 {
                                     FirstLoop = false;
-                                    BefPoint = NewPoint;
+                                    BefPoint = new System.Windows.Point(StartX, StartY);
+                                    CurPoint = BefPoint;
+                                    sOutput = sOutput + "S," + (Ratio * (StartX + NumStroke) + xp).ToString("0") + "," + (StartY + OffsetY + yp).ToString("0") + ",,";
                                 }
-                                else
-                                {
-                                    //K22
-                                    g.DrawLine(aPen, (float)(SizeX * (CurPoint.X + NumStroke) / Y2 + x), (float)(SizeY * (CurPoint.Y + OffsetY) / Y2 + y), (float)(SizeX * (x1 + NumStroke) / Y2 + x), (float)(SizeY * (y1 + OffsetY) / Y2 + y));
-                                }
+                                //K22
+                                g.DrawLine(aPen, (float)(SizeX * (CurPoint.X + NumStroke) / Y2 + x), (float)(SizeY * (CurPoint.Y + OffsetY) / Y2 + y), (float)(SizeX * (x1 + NumStroke) / Y2 + x), (float)(SizeY * (y1 + OffsetY) / Y2 + y));
                                 CurPoint = NewPoint;
                                 // A line point resets the curve window, so a later PolyBezier
                                 // point cannot combine with it.
@@ -696,12 +695,11 @@ namespace SketchBookSan.UserTool
                             if (FirstLoop == true)
                             {
                                 FirstLoop = false;
-                                BefPoint = NewPoint_2;
+                                BefPoint = new System.Windows.Point(StartX, StartY);
+                                CurPoint = BefPoint;
+                                sOutput = sOutput + "S," + (Ratio * (StartX + NumStroke) + xp).ToString("0") + "," + (StartY + OffsetY + yp).ToString("0") + ",,";
                             }
-                            else
-                            {
-                                g.DrawLine(aPen, (float)(SizeX * (CurPoint.X + NumStroke) / Y2 + x), (float)(SizeY * (CurPoint.Y + OffsetY) / Y2 + y), (float)(SizeX * (x2 + NumStroke) / Y2 + x), (float)(SizeY * (y2 + OffsetY) / Y2 + y));
-                            }
+                            g.DrawLine(aPen, (float)(SizeX * (CurPoint.X + NumStroke) / Y2 + x), (float)(SizeY * (CurPoint.Y + OffsetY) / Y2 + y), (float)(SizeX * (x2 + NumStroke) / Y2 + x), (float)(SizeY * (y2 + OffsetY) / Y2 + y));
                             CurPoint = NewPoint_2;
                             sOutput = sOutput + "S," + (Ratio * (CurPoint.X + NumStroke) + xp).ToString("0") + "," + (CurPoint.Y + OffsetY + yp).ToString("0") + ",,";
                             xmax = MaxCheck((int)(CurPoint.X + NumStroke), xmax);
