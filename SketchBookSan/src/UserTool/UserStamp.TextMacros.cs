@@ -593,11 +593,7 @@ namespace SketchBookSan.UserTool
                                     {
                                         if (FONT == "P")    // プロポーショナルフォント時
                                         {
-                                            // The row index here is the character position i, not
-                                            // a row number, so a long template can run past the
-                                            // rows of dt_Stamp. When that happens, the catch below
-                                            // prints the '@' as plain text.
-                                            this.dt_Stamp.Rows[i]["FN"] = "1";
+                                            this.dt_Stamp.Rows[Line]["FN"] = "1";
                                         }
 
                                         string sNo;
