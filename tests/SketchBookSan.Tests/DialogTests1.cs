@@ -33,6 +33,13 @@ namespace SketchBookSan.Tests
             Call(form, handler, null, EventArgs.Empty);
         }
 
+        static Button Labelled(object form, string group, string text)
+        {
+            foreach (Control c in Ctl<GroupBox>(form, group).Controls)
+                if (c is Button && c.Text == text) return (Button)c;
+            return null;
+        }
+
         static DataRow Row0(Form1 f1)
         {
             DataTable dt = f1.userStamp.dt_Stamp;
@@ -181,9 +188,36 @@ namespace SketchBookSan.Tests
             r["Cmd"] = "ARC"; r["Orign"] = "BL"; r["a"] = "10"; r["Sa"] = "10";
             var f = new Form_H_Text(f1) { IndexY = 0, lineMode = SketchBookSan.UserTool.UserStamp.LineMode.Edit };
             Press(f, "Form_H_Text_Load");
-            Call(f, "button_Hp_Click", Ctl<Button>(f, "button_Am"), EventArgs.Empty);
+            Call(f, "button_Hp_Click", Labelled(f, "groupBox_Angle", "+"), EventArgs.Empty);
             Assert.Equal(11.0, double.Parse(r["a"].ToString()));
             Assert.Equal(11.0, double.Parse(r["Sa"].ToString()));
+        }
+
+        [Fact]
+        public void HObject_AnglePlusRaisesTheAngle()
+        {
+            Form1 f1 = F1.Value;
+            DataRow r = Row0(f1);
+            r["Cmd"] = "RECT"; r["h"] = "5"; r["w"] = "5"; r["a"] = "10";
+            var f = new Form_H_OBJCT(f1, 0);
+            Press(f, "Form_H_Text_Load");
+            Call(f, "button_Hp_Click", Labelled(f, "groupBox_Angle", "+"), EventArgs.Empty);
+            Assert.Equal(11.0, double.Parse(r["a"].ToString()));
+        }
+
+        [Fact]
+        public void BarcodeMultiSelect_ShowsTheSavedNumbersWhenOnlySomeAreListed()
+        {
+            Form1 f1 = F1.Value;
+            f1.userStamp.MbParam_Sw_aICMD = "";
+            Array.Clear(f1.userStamp.InsertEnable, 0, f1.userStamp.InsertEnable.Length);
+            f1.userStamp.InsertEnable[3] = true;
+            f1.userStamp.InsertEnable[7] = true;
+            var f = new Form_BarcodeViewMultiSelect(f1) { Data = "7,3" };
+            Press(f, "Form_BarcodeViewMultiSelect_Load");
+            Assert.Equal(("7", "3"), (Ctl<ComboBox>(f, "comboBox1").Text, Ctl<ComboBox>(f, "comboBox2").Text));
+            Press(f, "button_OK_Click");
+            Assert.Equal("7,3", f.Data);
         }
 
         [Fact]

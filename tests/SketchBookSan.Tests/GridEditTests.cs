@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using SketchBookSan.UserForm;
@@ -180,6 +181,47 @@ namespace SketchBookSan.Tests
             var click = new DataGridViewCellMouseEventArgs(g.Columns["X"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { click });
             Assert.Null(g.CurrentCell);
+        }
+
+        [Fact]
+        public void AHeaderClickEditsTheRowsSelectedNowNotThoseOfAnEarlierClick()
+        {
+            var f = new Form1();
+            for (int i = 0; i < 3; i++)
+                f.userStamp.SetNewCommandType1("RECT", "", i, 10, 10 + 10 * i, 5, 5, "", "", "", "", "", false, false);
+            f.UpdateStampView("def");
+            DataGridView g = f.dataGridView1;
+            g.ClearSelection();
+            g.CurrentCell = g["X", 2];
+            g.Rows[2].Selected = true;
+            HeaderClick(g, "Cmd");
+            // The selection moves to rows 1 and 2 without a cell click.
+            g.ClearSelection();
+            g.CurrentCell = g["X", 0];
+            g["X", 0].Selected = g["X", 1].Selected = true;
+            var step = new Timer { Interval = 50 };
+            step.Tick += (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms)
+                    if (d is Form_ChangeNumericalValue && d.Visible)
+                    {
+                        step.Stop();
+                        ((Button)d.Controls.Find("button_UP", true)[0]).PerformClick();
+                        d.Close();
+                        break;
+                    }
+            };
+            step.Start();
+            HeaderClick(g, "X");
+            step.Dispose();
+            DataTable t = f.userStamp.dt_Stamp;
+            Assert.Equal(new[] { 11.0, 11.0, 10.0 }, new[] { 0, 1, 2 }.Select(i => double.Parse(t.Rows[i]["x"].ToString())));
+        }
+
+        static void HeaderClick(DataGridView g, string column)
+        {
+            var click = new DataGridViewCellMouseEventArgs(g.Columns[column].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { click });
         }
     }
 }

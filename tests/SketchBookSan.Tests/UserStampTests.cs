@@ -90,6 +90,9 @@ namespace SketchBookSan.Tests
             Assert.Equal("2024ABC", us.MakeStringData("@C[YYYY]@J[1]", ref lns, "", 0));
             us.MbParam_Sw_aICMD = "E";
             Assert.Equal("abcX", us.MakeStringData("@I[1,abc]X", ref lns, "", 0));
+            // Under a proportional font the row given, not the one at the code's character position, takes font 1.
+            Assert.Equal("ABabc", us.MakeStringData("AB@I[1,abc]", ref lns, "P", 1));
+            Assert.Equal("1", us.dt_Stamp.Rows[1]["FN"].ToString());
         }
 
         [Fact]
