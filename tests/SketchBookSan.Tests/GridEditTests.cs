@@ -178,8 +178,7 @@ namespace SketchBookSan.Tests
             var f = new Form1();
             DataGridView g = f.dataGridView1;
             g.CurrentCell = null;
-            var click = new DataGridViewCellMouseEventArgs(g.Columns["X"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-            typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { click });
+            HeaderClick(g, "X");
             Assert.Null(g.CurrentCell);
         }
 
@@ -195,7 +194,7 @@ namespace SketchBookSan.Tests
             g.CurrentCell = g["X", 2];
             g.Rows[2].Selected = true;
             HeaderClick(g, "Cmd");
-            // The selection moves to rows 1 and 2 without a cell click.
+            // The selection moves to the first two rows without a cell click.
             g.ClearSelection();
             g.CurrentCell = g["X", 0];
             g["X", 0].Selected = g["X", 1].Selected = true;
